@@ -60,7 +60,7 @@ namespace PRIBELIO
 					// be exactly "PribeLio.exe", because IndexOf is case-sensitive and a -1 would
 					// make Remove throw.
 					int i = directory.IndexOf("PribeLio.exe");					
-					directory = directory.Remove(i, 10);
+					directory = directory.Remove(i, 12);
 				}				
 				
 				if(normalityObj != null)
@@ -73,7 +73,7 @@ namespace PRIBELIO
 			{
 				directory = Assembly.GetExecutingAssembly().Location + "Database Files\\Database.mdb";					
 				int i = directory.IndexOf("PribeLio.exe");					
-				directory = directory.Remove(i, 10);				
+				directory = directory.Remove(i, 12);				
 			}
 			// Build the connectionstring
 			oleDbConnection1.ConnectionString = 
@@ -163,7 +163,7 @@ namespace PRIBELIO
 				{
 					directory = Assembly.GetExecutingAssembly().Location + "Database Files\\Database.mdb";					
 					int i = directory.IndexOf("PribeLio.exe");					
-					directory = directory.Remove(i, 10);				
+					directory = directory.Remove(i, 12);				
 					// Save Database to Registry
 					RegistryKey appkey = Registry.LocalMachine.CreateSubKey("Software\\PRIBELIO\\");
 					

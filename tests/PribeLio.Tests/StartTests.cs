@@ -1,0 +1,38 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using PRIBELIO;
+using Xunit;
+
+namespace PribeLio.Tests
+{
+	public class StartTests
+	{
+		[Fact]
+		public void DefaultDatabaseBesideTheExeIsFoundAndOpenedByForm1()
+		{
+			string expected = Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "Database Files") + Path.DirectorySeparatorChar + "Database.mdb";
+			TestDb.Create(expected);
+			AssemblyDirectory dir = new AssemblyDirectory();
+			Assert.Equal(expected, dir.getDirectory().Replace('\\', Path.DirectorySeparatorChar));
+			Assert.True(dir.testConnection());
+
+			Form1.connection.Close();
+			using (Form1 form = new Form1())
+				Assert.Equal(ConnectionState.Open, Form1.connection.State);
+		}
+
+		[Fact]
+		public void ErrorAnswersRestartUnlessClosed()
+		{
+			using (Error error = new Error("boom"))
+			{
+				Assert.True(error.getAnswer());
+				typeof(Error).GetMethod("linkLabel3_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(error, new object[] { null, null });
+				Assert.False(error.getAnswer());
+			}
+		}
+	}
+}
