@@ -249,10 +249,8 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnAnalysisID = new global::System.Data.DataColumn("AnalysisID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnAnalysisID);
-                this.columnContractorID = new global::System.Data.DataColumn("ContractorID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnContractorID);
+                this.columnAnalysisID = base.Columns.Add("AnalysisID", typeof(int));
+                this.columnContractorID = base.Columns.Add("ContractorID", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -290,10 +288,8 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnAnalysisID = new global::System.Data.DataColumn("AnalysisID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnAnalysisID);
-                this.columnProjectID = new global::System.Data.DataColumn("ProjectID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnProjectID);
+                this.columnAnalysisID = base.Columns.Add("AnalysisID", typeof(int));
+                this.columnProjectID = base.Columns.Add("ProjectID", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -349,22 +345,14 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnCharacteristicID = new global::System.Data.DataColumn("CharacteristicID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCharacteristicID);
-                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnName);
-                this.columnStateID = new global::System.Data.DataColumn("StateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStateID);
-                this.columnEquation_Type = new global::System.Data.DataColumn("Equation Type", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnEquation_Type);
-                this.columnTabularID = new global::System.Data.DataColumn("TabularID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTabularID);
-                this.columnMultipleEquationID = new global::System.Data.DataColumn("MultipleEquationID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMultipleEquationID);
-                this.columnSpec_Type = new global::System.Data.DataColumn("Spec Type", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSpec_Type);
-                this.columnUser_Order = new global::System.Data.DataColumn("User Order", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnUser_Order);
+                this.columnCharacteristicID = base.Columns.Add("CharacteristicID", typeof(int));
+                this.columnName = base.Columns.Add("Name", typeof(string));
+                this.columnStateID = base.Columns.Add("StateID", typeof(int));
+                this.columnEquation_Type = base.Columns.Add("Equation Type", typeof(int));
+                this.columnTabularID = base.Columns.Add("TabularID", typeof(int));
+                this.columnMultipleEquationID = base.Columns.Add("MultipleEquationID", typeof(int));
+                this.columnSpec_Type = base.Columns.Add("Spec Type", typeof(short));
+                this.columnUser_Order = base.Columns.Add("User Order", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -405,12 +393,9 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnContractID = new global::System.Data.DataColumn("ContractID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnContractID);
-                this.columnContract_Number = new global::System.Data.DataColumn("Contract Number", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnContract_Number);
-                this.columnStateID = new global::System.Data.DataColumn("StateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStateID);
+                this.columnContractID = base.Columns.Add("ContractID", typeof(int));
+                this.columnContract_Number = base.Columns.Add("Contract Number", typeof(string));
+                this.columnStateID = base.Columns.Add("StateID", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -448,10 +433,8 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnContractID = new global::System.Data.DataColumn("ContractID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnContractID);
-                this.columnProjectID = new global::System.Data.DataColumn("ProjectID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnProjectID);
+                this.columnContractID = base.Columns.Add("ContractID", typeof(int));
+                this.columnProjectID = base.Columns.Add("ProjectID", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -489,10 +472,8 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnContrStateID = new global::System.Data.DataColumn("ContrStateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnContrStateID);
-                this.columnCName = new global::System.Data.DataColumn("CName", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCName);
+                this.columnContrStateID = base.Columns.Add("ContrStateID", typeof(int));
+                this.columnCName = base.Columns.Add("CName", typeof(string));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -581,44 +562,25 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnItemID = new global::System.Data.DataColumn("ItemID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnItemID);
-                this.columnItem_Number = new global::System.Data.DataColumn("Item Number", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnItem_Number);
-                this.columnStateID = new global::System.Data.DataColumn("StateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStateID);
-                this.columnMax_PF = new global::System.Data.DataColumn("Max PF", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMax_PF);
-                this.columnMin_PF = new global::System.Data.DataColumn("Min PF", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMin_PF);
-                this.columnComposite_Type = new global::System.Data.DataColumn("Composite Type", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnComposite_Type);
-                this.columnShapeFactor = new global::System.Data.DataColumn("ShapeFactor", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnShapeFactor);
-                this.columnC = new global::System.Data.DataColumn("C", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnC);
-                this.columnunits = new global::System.Data.DataColumn("units", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnunits);
-                this.columnD = new global::System.Data.DataColumn("D", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnD);
-                this.columnO = new global::System.Data.DataColumn("O", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnO);
-                this.columnINF = new global::System.Data.DataColumn("INF", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnINF);
-                this.columnINTINT = new global::System.Data.DataColumn("INTINT", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnINTINT);
-                this.columnB = new global::System.Data.DataColumn("B", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnB);
-                this.columnEquationType = new global::System.Data.DataColumn("EquationType", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnEquationType);
-                this.columnMultiEqID = new global::System.Data.DataColumn("MultiEqID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMultiEqID);
-                this.columnSimpleA = new global::System.Data.DataColumn("SimpleA", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSimpleA);
-                this.columnSimpleB = new global::System.Data.DataColumn("SimpleB", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSimpleB);
-                this.columnSimpleC = new global::System.Data.DataColumn("SimpleC", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSimpleC);
+                this.columnItemID = base.Columns.Add("ItemID", typeof(int));
+                this.columnItem_Number = base.Columns.Add("Item Number", typeof(string));
+                this.columnStateID = base.Columns.Add("StateID", typeof(int));
+                this.columnMax_PF = base.Columns.Add("Max PF", typeof(double));
+                this.columnMin_PF = base.Columns.Add("Min PF", typeof(double));
+                this.columnComposite_Type = base.Columns.Add("Composite Type", typeof(int));
+                this.columnShapeFactor = base.Columns.Add("ShapeFactor", typeof(string));
+                this.columnC = base.Columns.Add("C", typeof(string));
+                this.columnunits = base.Columns.Add("units", typeof(string));
+                this.columnD = base.Columns.Add("D", typeof(string));
+                this.columnO = base.Columns.Add("O", typeof(string));
+                this.columnINF = base.Columns.Add("INF", typeof(string));
+                this.columnINTINT = base.Columns.Add("INTINT", typeof(string));
+                this.columnB = base.Columns.Add("B", typeof(string));
+                this.columnEquationType = base.Columns.Add("EquationType", typeof(short));
+                this.columnMultiEqID = base.Columns.Add("MultiEqID", typeof(int));
+                this.columnSimpleA = base.Columns.Add("SimpleA", typeof(double));
+                this.columnSimpleB = base.Columns.Add("SimpleB", typeof(double));
+                this.columnSimpleC = base.Columns.Add("SimpleC", typeof(double));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -665,16 +627,11 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnItemID = new global::System.Data.DataColumn("ItemID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnItemID);
-                this.columnCharacteristicID = new global::System.Data.DataColumn("CharacteristicID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCharacteristicID);
-                this.columnComposite = new global::System.Data.DataColumn("Composite", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnComposite);
-                this.columnCompositeWeight = new global::System.Data.DataColumn("CompositeWeight", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCompositeWeight);
-                this.columnB = new global::System.Data.DataColumn("B", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnB);
+                this.columnItemID = base.Columns.Add("ItemID", typeof(int));
+                this.columnCharacteristicID = base.Columns.Add("CharacteristicID", typeof(int));
+                this.columnComposite = base.Columns.Add("Composite", typeof(bool));
+                this.columnCompositeWeight = base.Columns.Add("CompositeWeight", typeof(double));
+                this.columnB = base.Columns.Add("B", typeof(double));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -715,12 +672,9 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnLabID = new global::System.Data.DataColumn("LabID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLabID);
-                this.columnLab_Name = new global::System.Data.DataColumn("Lab Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLab_Name);
-                this.columnStateID = new global::System.Data.DataColumn("StateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStateID);
+                this.columnLabID = base.Columns.Add("LabID", typeof(int));
+                this.columnLab_Name = base.Columns.Add("Lab Name", typeof(string));
+                this.columnStateID = base.Columns.Add("StateID", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -767,16 +721,11 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnLotID = new global::System.Data.DataColumn("LotID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLotID);
-                this.columnProjectID = new global::System.Data.DataColumn("ProjectID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnProjectID);
-                this.columnItemID = new global::System.Data.DataColumn("ItemID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnItemID);
-                this.columnCharacteristicID = new global::System.Data.DataColumn("CharacteristicID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCharacteristicID);
-                this.columnLot_Number = new global::System.Data.DataColumn("Lot Number", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLot_Number);
+                this.columnLotID = base.Columns.Add("LotID", typeof(int));
+                this.columnProjectID = base.Columns.Add("ProjectID", typeof(int));
+                this.columnItemID = base.Columns.Add("ItemID", typeof(int));
+                this.columnCharacteristicID = base.Columns.Add("CharacteristicID", typeof(int));
+                this.columnLot_Number = base.Columns.Add("Lot Number", typeof(string));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -898,66 +847,36 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnMultipleID = new global::System.Data.DataColumn("MultipleID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMultipleID);
-                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnName);
-                this.columnStateID = new global::System.Data.DataColumn("StateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStateID);
-                this.columnNumber_of_Equations = new global::System.Data.DataColumn("Number of Equations", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNumber_of_Equations);
-                this.columnType1 = new global::System.Data.DataColumn("Type1", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnType1);
-                this.columnType2 = new global::System.Data.DataColumn("Type2", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnType2);
-                this.columnType3 = new global::System.Data.DataColumn("Type3", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnType3);
-                this.columnType4 = new global::System.Data.DataColumn("Type4", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnType4);
-                this.columnIntercept1 = new global::System.Data.DataColumn("Intercept1", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIntercept1);
-                this.columnIntercept2 = new global::System.Data.DataColumn("Intercept2", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIntercept2);
-                this.columnIntercept3 = new global::System.Data.DataColumn("Intercept3", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIntercept3);
-                this.columnIntercept4 = new global::System.Data.DataColumn("Intercept4", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnIntercept4);
-                this.columnFirstSlope1 = new global::System.Data.DataColumn("FirstSlope1", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFirstSlope1);
-                this.columnFirstSlope2 = new global::System.Data.DataColumn("FirstSlope2", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFirstSlope2);
-                this.columnFirstSlope3 = new global::System.Data.DataColumn("FirstSlope3", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFirstSlope3);
-                this.columnFirstSlope4 = new global::System.Data.DataColumn("FirstSlope4", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnFirstSlope4);
-                this.columnSecondSlope1 = new global::System.Data.DataColumn("SecondSlope1", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSecondSlope1);
-                this.columnSecondSlope2 = new global::System.Data.DataColumn("SecondSlope2", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSecondSlope2);
-                this.columnSecondSlope3 = new global::System.Data.DataColumn("SecondSlope3", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSecondSlope3);
-                this.columnSecondSlope4 = new global::System.Data.DataColumn("SecondSlope4", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSecondSlope4);
-                this.columnThirdSlope1 = new global::System.Data.DataColumn("ThirdSlope1", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnThirdSlope1);
-                this.columnThirdSlope2 = new global::System.Data.DataColumn("ThirdSlope2", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnThirdSlope2);
-                this.columnThirdSlope3 = new global::System.Data.DataColumn("ThirdSlope3", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnThirdSlope3);
-                this.columnThirdSlope4 = new global::System.Data.DataColumn("ThirdSlope4", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnThirdSlope4);
-                this.columnZRange1 = new global::System.Data.DataColumn("ZRange1", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnZRange1);
-                this.columnZRange2 = new global::System.Data.DataColumn("ZRange2", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnZRange2);
-                this.columnZRange3 = new global::System.Data.DataColumn("ZRange3", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnZRange3);
-                this.columnZType = new global::System.Data.DataColumn("ZType", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnZType);
-                this.columnMinRange = new global::System.Data.DataColumn("MinRange", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMinRange);
-                this.columnMaxRange = new global::System.Data.DataColumn("MaxRange", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMaxRange);
+                this.columnMultipleID = base.Columns.Add("MultipleID", typeof(int));
+                this.columnName = base.Columns.Add("Name", typeof(string));
+                this.columnStateID = base.Columns.Add("StateID", typeof(int));
+                this.columnNumber_of_Equations = base.Columns.Add("Number of Equations", typeof(short));
+                this.columnType1 = base.Columns.Add("Type1", typeof(short));
+                this.columnType2 = base.Columns.Add("Type2", typeof(short));
+                this.columnType3 = base.Columns.Add("Type3", typeof(short));
+                this.columnType4 = base.Columns.Add("Type4", typeof(short));
+                this.columnIntercept1 = base.Columns.Add("Intercept1", typeof(double));
+                this.columnIntercept2 = base.Columns.Add("Intercept2", typeof(double));
+                this.columnIntercept3 = base.Columns.Add("Intercept3", typeof(double));
+                this.columnIntercept4 = base.Columns.Add("Intercept4", typeof(double));
+                this.columnFirstSlope1 = base.Columns.Add("FirstSlope1", typeof(double));
+                this.columnFirstSlope2 = base.Columns.Add("FirstSlope2", typeof(double));
+                this.columnFirstSlope3 = base.Columns.Add("FirstSlope3", typeof(double));
+                this.columnFirstSlope4 = base.Columns.Add("FirstSlope4", typeof(double));
+                this.columnSecondSlope1 = base.Columns.Add("SecondSlope1", typeof(double));
+                this.columnSecondSlope2 = base.Columns.Add("SecondSlope2", typeof(double));
+                this.columnSecondSlope3 = base.Columns.Add("SecondSlope3", typeof(double));
+                this.columnSecondSlope4 = base.Columns.Add("SecondSlope4", typeof(double));
+                this.columnThirdSlope1 = base.Columns.Add("ThirdSlope1", typeof(double));
+                this.columnThirdSlope2 = base.Columns.Add("ThirdSlope2", typeof(double));
+                this.columnThirdSlope3 = base.Columns.Add("ThirdSlope3", typeof(double));
+                this.columnThirdSlope4 = base.Columns.Add("ThirdSlope4", typeof(double));
+                this.columnZRange1 = base.Columns.Add("ZRange1", typeof(double));
+                this.columnZRange2 = base.Columns.Add("ZRange2", typeof(double));
+                this.columnZRange3 = base.Columns.Add("ZRange3", typeof(double));
+                this.columnZType = base.Columns.Add("ZType", typeof(bool));
+                this.columnMinRange = base.Columns.Add("MinRange", typeof(int));
+                this.columnMaxRange = base.Columns.Add("MaxRange", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1013,22 +932,14 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnProjectID = new global::System.Data.DataColumn("ProjectID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnProjectID);
-                this.columnItemID = new global::System.Data.DataColumn("ItemID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnItemID);
-                this.columnCharacteristicID = new global::System.Data.DataColumn("CharacteristicID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCharacteristicID);
-                this.columnPICMean = new global::System.Data.DataColumn("PICMean", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPICMean);
-                this.columnPICDeviation = new global::System.Data.DataColumn("PICDeviation", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPICDeviation);
-                this.columnPICMax = new global::System.Data.DataColumn("PICMax", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPICMax);
-                this.columnPICMin = new global::System.Data.DataColumn("PICMin", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPICMin);
-                this.columnPICTarget = new global::System.Data.DataColumn("PICTarget", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPICTarget);
+                this.columnProjectID = base.Columns.Add("ProjectID", typeof(int));
+                this.columnItemID = base.Columns.Add("ItemID", typeof(int));
+                this.columnCharacteristicID = base.Columns.Add("CharacteristicID", typeof(int));
+                this.columnPICMean = base.Columns.Add("PICMean", typeof(double));
+                this.columnPICDeviation = base.Columns.Add("PICDeviation", typeof(double));
+                this.columnPICMax = base.Columns.Add("PICMax", typeof(double));
+                this.columnPICMin = base.Columns.Add("PICMin", typeof(double));
+                this.columnPICTarget = base.Columns.Add("PICTarget", typeof(double));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1078,18 +989,12 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnProjectID = new global::System.Data.DataColumn("ProjectID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnProjectID);
-                this.columnProject_Name = new global::System.Data.DataColumn("Project Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnProject_Name);
-                this.columnProject_Number = new global::System.Data.DataColumn("Project Number", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnProject_Number);
-                this.columnStateID = new global::System.Data.DataColumn("StateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStateID);
-                this.columnCreated = new global::System.Data.DataColumn("Created", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnCreated);
-                this.columnModified = new global::System.Data.DataColumn("Modified", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnModified);
+                this.columnProjectID = base.Columns.Add("ProjectID", typeof(int));
+                this.columnProject_Name = base.Columns.Add("Project Name", typeof(string));
+                this.columnProject_Number = base.Columns.Add("Project Number", typeof(string));
+                this.columnStateID = base.Columns.Add("StateID", typeof(int));
+                this.columnCreated = base.Columns.Add("Created", typeof(global::System.DateTime));
+                this.columnModified = base.Columns.Add("Modified", typeof(global::System.DateTime));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1160,32 +1065,19 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnSampleID = new global::System.Data.DataColumn("SampleID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSampleID);
-                this.columnLotID = new global::System.Data.DataColumn("LotID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLotID);
-                this.columnLabID = new global::System.Data.DataColumn("LabID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLabID);
-                this.columnSplitLabID = new global::System.Data.DataColumn("SplitLabID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSplitLabID);
-                this.columnSample_Number = new global::System.Data.DataColumn("Sample Number", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSample_Number);
-                this.columnSampleDate = new global::System.Data.DataColumn("SampleDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSampleDate);
-                this.columnRemarks = new global::System.Data.DataColumn("Remarks", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnRemarks);
-                this.columnTestResult = new global::System.Data.DataColumn("TestResult", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTestResult);
-                this.columnSplit_Result = new global::System.Data.DataColumn("Split Result", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSplit_Result);
-                this.columnSplit_Sample_Number = new global::System.Data.DataColumn("Split Sample Number", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSplit_Sample_Number);
-                this.columnContrStateID = new global::System.Data.DataColumn("ContrStateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnContrStateID);
-                this.columnTesterID = new global::System.Data.DataColumn("TesterID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTesterID);
-                this.columnSplitTesterID = new global::System.Data.DataColumn("SplitTesterID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnSplitTesterID);
+                this.columnSampleID = base.Columns.Add("SampleID", typeof(int));
+                this.columnLotID = base.Columns.Add("LotID", typeof(int));
+                this.columnLabID = base.Columns.Add("LabID", typeof(int));
+                this.columnSplitLabID = base.Columns.Add("SplitLabID", typeof(int));
+                this.columnSample_Number = base.Columns.Add("Sample Number", typeof(string));
+                this.columnSampleDate = base.Columns.Add("SampleDate", typeof(global::System.DateTime));
+                this.columnRemarks = base.Columns.Add("Remarks", typeof(string));
+                this.columnTestResult = base.Columns.Add("TestResult", typeof(string));
+                this.columnSplit_Result = base.Columns.Add("Split Result", typeof(string));
+                this.columnSplit_Sample_Number = base.Columns.Add("Split Sample Number", typeof(string));
+                this.columnContrStateID = base.Columns.Add("ContrStateID", typeof(int));
+                this.columnTesterID = base.Columns.Add("TesterID", typeof(int));
+                this.columnSplitTesterID = base.Columns.Add("SplitTesterID", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1238,20 +1130,13 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnAnalysisID = new global::System.Data.DataColumn("AnalysisID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnAnalysisID);
-                this.columnAnalysisName = new global::System.Data.DataColumn("AnalysisName", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnAnalysisName);
-                this.columnStateID = new global::System.Data.DataColumn("StateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStateID);
-                this.columnItemID = new global::System.Data.DataColumn("ItemID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnItemID);
-                this.columnAnalysisType = new global::System.Data.DataColumn("AnalysisType", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnAnalysisType);
-                this.columnOutputType = new global::System.Data.DataColumn("OutputType", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnOutputType);
-                this.columnItemType = new global::System.Data.DataColumn("ItemType", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnItemType);
+                this.columnAnalysisID = base.Columns.Add("AnalysisID", typeof(int));
+                this.columnAnalysisName = base.Columns.Add("AnalysisName", typeof(string));
+                this.columnStateID = base.Columns.Add("StateID", typeof(int));
+                this.columnItemID = base.Columns.Add("ItemID", typeof(int));
+                this.columnAnalysisType = base.Columns.Add("AnalysisType", typeof(int));
+                this.columnOutputType = base.Columns.Add("OutputType", typeof(int));
+                this.columnItemType = base.Columns.Add("ItemType", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1292,12 +1177,9 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnStateID = new global::System.Data.DataColumn("StateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStateID);
-                this.columnState_Name = new global::System.Data.DataColumn("State Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnState_Name);
-                this.columnAdded = new global::System.Data.DataColumn("Added", typeof(bool), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnAdded);
+                this.columnStateID = base.Columns.Add("StateID", typeof(int));
+                this.columnState_Name = base.Columns.Add("State Name", typeof(string));
+                this.columnAdded = base.Columns.Add("Added", typeof(bool));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1347,18 +1229,12 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnTabularID = new global::System.Data.DataColumn("TabularID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTabularID);
-                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnName);
-                this.columnStateID = new global::System.Data.DataColumn("StateID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnStateID);
-                this.columnNumberOfColumns = new global::System.Data.DataColumn("NumberOfColumns", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnNumberOfColumns);
-                this.columnMinRange = new global::System.Data.DataColumn("MinRange", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMinRange);
-                this.columnMaxRange = new global::System.Data.DataColumn("MaxRange", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMaxRange);
+                this.columnTabularID = base.Columns.Add("TabularID", typeof(int));
+                this.columnName = base.Columns.Add("Name", typeof(string));
+                this.columnStateID = base.Columns.Add("StateID", typeof(int));
+                this.columnNumberOfColumns = base.Columns.Add("NumberOfColumns", typeof(int));
+                this.columnMinRange = base.Columns.Add("MinRange", typeof(int));
+                this.columnMaxRange = base.Columns.Add("MaxRange", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1411,20 +1287,13 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnDataID = new global::System.Data.DataColumn("DataID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnDataID);
-                this.columnTabularID = new global::System.Data.DataColumn("TabularID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTabularID);
-                this.columnPay_Factor = new global::System.Data.DataColumn("Pay Factor", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnPay_Factor);
-                this.columnQuality_Measure = new global::System.Data.DataColumn("Quality Measure", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnQuality_Measure);
-                this.columnColumnNumber = new global::System.Data.DataColumn("ColumnNumber", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnColumnNumber);
-                this.columnMinRange = new global::System.Data.DataColumn("MinRange", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMinRange);
-                this.columnMaxRange = new global::System.Data.DataColumn("MaxRange", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnMaxRange);
+                this.columnDataID = base.Columns.Add("DataID", typeof(int));
+                this.columnTabularID = base.Columns.Add("TabularID", typeof(int));
+                this.columnPay_Factor = base.Columns.Add("Pay Factor", typeof(double));
+                this.columnQuality_Measure = base.Columns.Add("Quality Measure", typeof(int));
+                this.columnColumnNumber = base.Columns.Add("ColumnNumber", typeof(int));
+                this.columnMinRange = base.Columns.Add("MinRange", typeof(int));
+                this.columnMaxRange = base.Columns.Add("MaxRange", typeof(int));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -1471,12 +1340,9 @@ namespace PRIBELIO {
             }
             
             private void InitClass() {
-                this.columnTesterID = new global::System.Data.DataColumn("TesterID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTesterID);
-                this.columnLabID = new global::System.Data.DataColumn("LabID", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnLabID);
-                this.columnTester_ID = new global::System.Data.DataColumn("Tester ID", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnTester_ID);
+                this.columnTesterID = base.Columns.Add("TesterID", typeof(int));
+                this.columnLabID = base.Columns.Add("LabID", typeof(int));
+                this.columnTester_ID = base.Columns.Add("Tester ID", typeof(string));
             }
             
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
