@@ -81,9 +81,8 @@ namespace PRIBELIO
         /// </returns>
         public static double CalcBeta(double z, double w, double v)
         {
-            // The arguments are passed on in the same order, so z reaches Incomplete as its x and
-            // v as its b.
-            return Beta.Incomplete(z, w, v);
+            // Incomplete takes the point first and the two shapes after it.
+            return Beta.Incomplete(v, z, w);
         }
         /// <summary>
         /// Beta function

@@ -128,14 +128,14 @@ namespace PRIBELIO {
 
             double c = x / b;
             if (c < 0)
-                return double.PositiveInfinity;
+                return 0.0;
 
             double p = 0;
             if (c == 0.0) {
                 if (a < 1)
                     return double.PositiveInfinity;
                 if (a > 1)
-                    return double.NegativeInfinity;
+                    return 0.0;
                 p = 0.0;
             } else {
                 p = (a - 1) * Math.Log(c) - c - Gamma.Ln(a);
@@ -203,8 +203,8 @@ namespace PRIBELIO {
             }
 
             t = x;
-            // Below machine epsilon the result is -log(x), and no later branch overwrites it.
-            if (x < StatsSupport.EPS()) {
+            // At or below machine epsilon the result is -log(x), and no later branch overwrites it.
+            if (x <= StatsSupport.EPS()) {
                 t = -Math.Log(x);
             }
 
