@@ -217,7 +217,7 @@ namespace PRIBELIO
             dt.Columns.Add("StateID", typeof(int));
             dt.Columns.Add("ItemID", typeof(int));
             dt.Columns.Add("AnalysisType", typeof(int));
-            dt.Columns.Add("AnalysisOutput", typeof(int));
+            dt.Columns.Add("OutputType", typeof(int));
             dt.Columns.Add("ItemType", typeof(int));
             return dt;
         }

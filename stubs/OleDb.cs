@@ -148,9 +148,11 @@ namespace System.Data.OleDb
 				}
 				else if (c == '"')
 				{
-					int end = sql.IndexOf('"', i + 1);
-					if (end < 0) end = sql.Length;
-					sb.Append('\'').Append(sql.Substring(i + 1, end - i - 1).Replace("'", "''")).Append('\'');
+					// "" inside the literal is one quote (SampleClass and TesterIDClass double them).
+					int end = i + 1;
+					while (end < sql.Length && (sql[end] != '"' || (end + 1 < sql.Length && sql[end + 1] == '"')))
+						end += sql[end] == '"' ? 2 : 1;
+					sb.Append('\'').Append(sql.Substring(i + 1, Math.Min(end, sql.Length) - i - 1).Replace("\"\"", "\"").Replace("'", "''")).Append('\'');
 					i = end;
 				}
 				else if (string.Compare(sql, i, "@@IDENTITY", 0, 10, StringComparison.OrdinalIgnoreCase) == 0)
