@@ -286,9 +286,9 @@ namespace PRIBELIO
 								TreeNode node = new TreeNode(dt3.Rows[0]["Project Name"].ToString()+" - "+dt3.Rows[0]["Project Number"].ToString());;
 						
 								node.Tag = projectID;
-								// This indexes with k, so it reaches the right node only when
-								// every earlier project in this contract was found and added.
-								treeView1.Nodes[i].Nodes[j].Nodes.Add(node);
+								// p is the node just added; the ContractProject row k may be
+								// ahead of it when an earlier row had no project.
+								int p = treeView1.Nodes[i].Nodes[j].Nodes.Add(node);
 								PICClass projectItems = new PICClass(projectID);
 								DataTable dt4 = projectItems.SelectSORTED(projectID);
 
@@ -308,9 +308,9 @@ namespace PRIBELIO
 										// An item can occur in several PIC rows for one project,
 										// so an existing node with the same item number is reused.
 										// If there are duplicates, the last match wins.
-										for(int x=0;x<treeView1.Nodes[i].Nodes[j].Nodes[k].Nodes.Count;x++)
+										for(int x=0;x<treeView1.Nodes[i].Nodes[j].Nodes[p].Nodes.Count;x++)
 										{
-											if(treeView1.Nodes[i].Nodes[j].Nodes[k].Nodes[x].Text.Equals(dt5.Rows[0]["Item Number"]))
+											if(treeView1.Nodes[i].Nodes[j].Nodes[p].Nodes[x].Text.Equals(dt5.Rows[0]["Item Number"]))
 											{
 												charnP=x;
 												exists=true;
@@ -319,8 +319,8 @@ namespace PRIBELIO
 
 										if(exists==false)
 										{
-											treeView1.Nodes[i].Nodes[j].Nodes[k].Nodes.Add(charn);
-											charnP = treeView1.Nodes[i].Nodes[j].Nodes[k].Nodes.Count-1;
+											treeView1.Nodes[i].Nodes[j].Nodes[p].Nodes.Add(charn);
+											charnP = treeView1.Nodes[i].Nodes[j].Nodes[p].Nodes.Count-1;
 										}
 
 
@@ -334,17 +334,17 @@ namespace PRIBELIO
 											// characteristic is merged only with a repeat that
 											// comes right after it. SelectSORTED ordering is what
 											// makes those repeats sit next to each other.
-											int charac1P=treeView1.Nodes[i].Nodes[j].Nodes[k].Nodes[charnP].Nodes.Count-1;
-											if(treeView1.Nodes[i].Nodes[j].Nodes[k].Nodes[charnP].Nodes.Count>0)
+											int charac1P=treeView1.Nodes[i].Nodes[j].Nodes[p].Nodes[charnP].Nodes.Count-1;
+											if(treeView1.Nodes[i].Nodes[j].Nodes[p].Nodes[charnP].Nodes.Count>0)
 											{
-												if(!treeView1.Nodes[i].Nodes[j].Nodes[k].Nodes[charnP].Nodes[charac1P].Text.Equals(dt6.Rows[0]["Name"]))
+												if(!treeView1.Nodes[i].Nodes[j].Nodes[p].Nodes[charnP].Nodes[charac1P].Text.Equals(dt6.Rows[0]["Name"]))
 												{
-													charac1P = treeView1.Nodes[i].Nodes[j].Nodes[k].Nodes[charnP].Nodes.Add(charac1);
+													charac1P = treeView1.Nodes[i].Nodes[j].Nodes[p].Nodes[charnP].Nodes.Add(charac1);
 												}
 											}
 											else
 											{
-												charac1P = treeView1.Nodes[i].Nodes[j].Nodes[k].Nodes[charnP].Nodes.Add(charac1);
+												charac1P = treeView1.Nodes[i].Nodes[j].Nodes[p].Nodes[charnP].Nodes.Add(charac1);
 											}
 										}
 									}

@@ -273,7 +273,7 @@ namespace PRIBELIO
 		{
 			if (listBox1.SelectedIndex>=0)
 			{
-				return project.Rows[listBox1.SelectedIndex][0];
+				return project.DefaultView[listBox1.SelectedIndex][0];
 			}
 			else
 			{
@@ -285,7 +285,7 @@ namespace PRIBELIO
 		{
 			if (listBox1.SelectedIndex>=0)
 			{
-				return project.Rows[listBox1.SelectedIndex][1].ToString();
+				return project.DefaultView[listBox1.SelectedIndex][1].ToString();
 			}
 			else
 			{
