@@ -422,6 +422,8 @@ namespace PRIBELIO
 			listBoxItemsAdded.DataSource = null;
 			listBoxItemsAdded.DataSource = pic.itemsAdded;
 			listBoxItemsAdded.DisplayMember = "Item Number";
+			if(pic.itemsAdded.Rows.Count > 0)
+				listBoxItemsAdded.SelectedIndex = 0;
 			showPIC();
 		}
 
@@ -485,6 +487,7 @@ namespace PRIBELIO
 			table.Columns.Add("Max", typeof(double));
 			table.Columns.Add("Min", typeof(double));
 			table.Columns.Add("Target", typeof(double));
+			table.Columns["CharacteristicID"].ColumnMapping = MappingType.Hidden;
 			table.Columns["Characteristic"].ReadOnly = true;
 			DataTable chars = new CharacteristicClass().SelectCharAdded(itemID);
 			foreach(DataRow c in chars.Rows)
@@ -554,8 +557,9 @@ namespace PRIBELIO
 
 			object selected = getItemID();
 			editProject(projectID);
-			if(selected != null)
-				listBoxItemsAdded.SelectedIndex = kept.IndexOf(selected);
+			for(int i = 0; i < pic.itemsAdded.Rows.Count; i++)
+				if(Equals(pic.itemsAdded.Rows[i]["ItemID"], selected))
+					listBoxItemsAdded.SelectedIndex = i;
 		}
 	
 		/// <summary>
