@@ -628,8 +628,56 @@ namespace PRIBELIO
 		{
 		}
 
+		/// <summary>
+		/// Graphs the chosen item's pay equation in the form its EquationType names, as the pay
+		/// factor report evaluates it: 0 A + B*C^x, 1 the life-cycle cost equation, 2 the item's
+		/// multiple pay equation.
+		/// </summary>
 		private void menuPayEquationGraph_Click(object sender, System.EventArgs e)
 		{
+			if(!itemChosen())
+				return;
+			DataRow item = new ItemClass().Select(getItemID()).Rows[0];
+			// The longest expected life: with every characteristic at 100 PWL the exponent is B.
+			double life = Math.Exp(toDouble(item["B"]));
+			int type = (int)toDouble(item["EquationType"]);
+			if(type == 0)
+				new MultiGraph(toDouble(item["SimpleA"]), toDouble(item["SimpleB"]), toDouble(item["SimpleC"]), life).ShowDialog();
+			else if(type == 1)
+				new MultiGraph(toDouble(item["C"]), (1 + toDouble(item["INF"])) / (1 + toDouble(item["INTINT"])), toDouble(item["D"]),
+					toDouble(item["O"]), life, item["units"].ToString(), true).ShowDialog();
+			else
+			{
+				DataTable data = new MultiEquationDataClass().SelectByMultiID(item["MultiEqID"]);
+				if(data.Rows.Count == 0)
+				{
+					MessageBox.Show("The item has no multiple pay equation.", "Pay Equation Graph");
+					return;
+				}
+				DataRow m = data.Rows[0];
+				int n = (int)toDouble(m["Number of Equations"]);
+				// Per equation its intercept and slopes; a slope beyond the equation's type is unused.
+				double[] c = new double[16];
+				int[] range = new int[] { 100, 100, 100 };
+				string[] slopes = new string[] { "FirstSlope", "SecondSlope", "ThirdSlope" };
+				for(int k = 1; k <= 4; k++)
+				{
+					c[k - 1] = toDouble(m["Intercept" + k]);
+					for(int j = 0; j < 3; j++)
+						if(toDouble(m["Type" + k]) >= j)
+							c[4 + (k - 1) * 3 + j] = toDouble(m[slopes[j] + k]);
+					if(k < n)
+						range[k - 1] = (int)toDouble(m["ZRange" + k]);
+				}
+				string name = new MultiPayEquationClass().SelectByMultiID(item["MultiEqID"]).Rows[0]["Name"].ToString();
+				new MultiGraph(n - 1, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10], c[11], c[12], c[13], c[14], c[15],
+					range[0], range[1], range[2], true, name, true).ShowDialog();
+			}
+		}
+
+		private static double toDouble(object value)
+		{
+			return value == DBNull.Value ? 0 : Convert.ToDouble(value);
 		}
 
 		private void menuTestResults_Click(object sender, System.EventArgs e)
