@@ -389,8 +389,9 @@ namespace PRIBELIO
 				comboBoxState.SelectedValue = row.Rows[0]["StateID"];
 			loadingProject = false;
 			loadState();
-			if(projectID != null)
-				comboBoxContract.SelectedValue = new ContractClass().getContractIDfromProjectID(projectID);
+			object contractID = new ContractClass().getContractIDfromProjectID(projectID);
+			if(contractID != null)
+				comboBoxContract.SelectedValue = contractID;
 		}
 
 		/// <summary>

@@ -12,8 +12,8 @@ namespace PribeLio.Tests
 		[Fact]
 		public void DefaultDatabaseBesideTheExeIsFoundAndOpenedByForm1()
 		{
-			string expected = Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "Database Files") + Path.DirectorySeparatorChar + "Database.mdb";
-			TestDb.Create(expected);
+			string expected = TestDb.DefaultPath;
+			TestDb.Open();
 			AssemblyDirectory dir = new AssemblyDirectory();
 			Assert.Equal(expected, dir.getDirectory().Replace('\\', Path.DirectorySeparatorChar));
 			Assert.True(dir.testConnection());

@@ -36,12 +36,18 @@ namespace PribeLio.Tests
 			}
 		}
 
-		/// <summary>Points Form1.connection at a new empty database and opens it.</summary>
+		/// <summary>The default database beside PribeLio.exe, which Form1 opens at its start.</summary>
+		public static string DefaultPath
+		{
+			get { return Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "Database Files") + Path.DirectorySeparatorChar + "Database.mdb"; }
+		}
+
+		/// <summary>Makes the default database new and empty and points Form1.connection at it.</summary>
 		public static void Open()
 		{
-			string path = Path.Combine(Path.GetTempPath(), "pribelio-" + Guid.NewGuid() + ".mdb");
-			Create(path);
+			string path = DefaultPath;
 			Form1.connection.Close();
+			Create(path);
 			Form1.connection.ConnectionString = "Data Source=\"" + path + "\"";
 			Form1.connection.Open();
 		}
