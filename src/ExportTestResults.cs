@@ -572,7 +572,7 @@ namespace PRIBELIO
 									for(int x=0;x<itemTable.Rows.Count;x++)
 									{
 										System.Data.DataTable charIDs=new CharacteristicClass().SelectCharAdded(itemTable.Rows[x]["ItemID"]);
-										this.writeData(charIDs,write,projectID,itemTable.Rows[x]["ItemID"],itemTable.Rows[x]["Item Number"].ToString(),this.stateName,
+										this.writeData(charIDs,write,projTable.Rows[k]["ProjectID"],itemTable.Rows[x]["ItemID"],itemTable.Rows[x]["Item Number"].ToString(),this.stateName,
 											conTable.Rows[j]["Contract Number"].ToString(),projTable.Rows[k]["Project Name"].ToString(),projTable.Rows[k]["Project Number"].ToString());
 									}
 								}
@@ -591,7 +591,7 @@ namespace PRIBELIO
 								for(int x=0;x<itemTable.Rows.Count;x++)
 								{
 									System.Data.DataTable charIDs=new CharacteristicClass().SelectCharAdded(itemTable.Rows[x]["ItemID"]);
-									this.writeData(charIDs,write,projectID,itemTable.Rows[x]["ItemID"],itemTable.Rows[x]["Item Number"].ToString(),stateName,
+									this.writeData(charIDs,write,projTable.Rows[k]["ProjectID"],itemTable.Rows[x]["ItemID"],itemTable.Rows[x]["Item Number"].ToString(),stateName,
 										contract,projTable.Rows[k]["Project Name"].ToString(),projTable.Rows[k]["Project Number"].ToString());
 								}
 								}
@@ -805,8 +805,9 @@ namespace PRIBELIO
 
 					// The stored date is turned into a string and parsed again. Both steps use the
 					// current culture, so the written format follows the machine's short date
-					// setting.
-					write.Write(DateTime.Parse(dataSet1.Tables["Lot"].Rows[i]["SampleDate"].ToString()).ToShortDateString());
+					// setting. A sample without a date (Import stores an empty Date) writes none.
+					String sampleDate=dataSet1.Tables["Lot"].Rows[i]["SampleDate"].ToString();
+					write.Write(sampleDate.Length==0?"":DateTime.Parse(sampleDate).ToShortDateString());
 					
 					if(comboBox2.SelectedIndex==1)
 					{

@@ -630,6 +630,8 @@ namespace PRIBELIO
 
 		private void menuTestResults_Click(object sender, System.EventArgs e)
 		{
+			if(itemChosen())
+				addTab("Test Results", new TestResult(getProjectID(), getItemID(), getStateID(), getCharsAdded()));
 		}
 
 		private void menuCorrelatedTest_Click(object sender, System.EventArgs e)

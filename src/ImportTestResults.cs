@@ -756,7 +756,9 @@ namespace PRIBELIO
 				projectID = cp_project.getProjectID(projectName, projectNumber);
 				if(projectID != null)
 				{
-					contractProjectCheck(contractID, projectID, index, contractNumber, projectName, projectNumber);
+					string cpError = contractProjectCheck(contractID, projectID, index, contractNumber, projectName, projectNumber);
+					if(cpError.Length > 0)
+						return cpError;
 				}
 				return projectCheck(projectName, projectNumber, itemNumber, characteristName,
 					lotNumber, sampleNumber, date, testResult, labName, splitSampleNumber, splitTestResult, 
@@ -794,7 +796,7 @@ namespace PRIBELIO
 		{
 			ContractProjectClass contractProject = new ContractProjectClass();
 			DataTable cp = contractProject.Select(contractID, projectID);
-			if(cp != null)
+			if(cp.Rows.Count > 0)
 			{
 				return "";
 			}

@@ -40,6 +40,23 @@ namespace PRIBELIO
 		}
 
 		/// <summary>
+		/// The name of the lab with this ID, "" when there is none
+		/// </summary>
+		public string getName(object labID)
+		{
+			if (labID != null)
+			{
+				adapter.SelectCommand.CommandText = "SELECT [Lab Name] FROM Lab WHERE LabID=@LabID";
+				adapter.SelectCommand.Parameters.Clear();
+				adapter.SelectCommand.Parameters.Add("@LabID", OleDbType.Integer).Value = labID;
+				object name = adapter.SelectCommand.ExecuteScalar();
+				if (name != null)
+					return name.ToString();
+			}
+			return "";
+		}
+
+		/// <summary>
 		/// Adds the lab and returns its new LabID
 		/// </summary>
 		public object Insert(object labName, object stateID)
