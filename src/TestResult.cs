@@ -163,6 +163,7 @@ namespace PRIBELIO
 			// 
 			// testResultGrid1
 			// 
+			this.testResultGrid1.CaptionVisible = false;
 			this.testResultGrid1.DataMember = "";
 			this.testResultGrid1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.testResultGrid1.HeaderForeColor = System.Drawing.SystemColors.ControlText;
@@ -358,6 +359,7 @@ namespace PRIBELIO
 		{
 			ImportTestResults import = new ImportTestResults(projectID, itemID, getCharacteristicID(), stateID);
 			import.ShowDialog(this);
+			import.Dispose();
 			loadResults();
 		}
 
@@ -365,6 +367,7 @@ namespace PRIBELIO
 		{
 			ExportTestResults export = new ExportTestResults(projectID, itemID, getCharacteristicID(), stateID);
 			export.ShowDialog(this);
+			export.Dispose();
 		}
 	}
 }
