@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using C1.Win.C1Chart;
-using LabelEffects;
 using System.IO;
 using System.Drawing.Imaging;
 using System.Data.OleDb;
@@ -663,8 +662,8 @@ namespace PRIBELIO
                                                                 "INNER JOIN Lot AS LotB ON B.LotID=LotB.LotID)" +
                                                                 "ON (A.SampleID<B.SampleID) " +
                                                                 "AND (LotA.[Lot Number]=LotB.[Lot Number])" +
-                                                                "WHERE A.ContrStateID=1 " +
-                                                                "AND B.ContrStateID=1 " +
+                                                                "WHERE A.ContrStateID=0 " +
+                                                                "AND B.ContrStateID=0 " +
                                                                 "AND A.[Split Sample Number] IS NULL " +
                                                                 "AND B.[Split Sample Number] IS NULL " +
                                                                 "AND A.[Sample Number]=B.[Sample Number]" +

@@ -614,6 +614,9 @@ namespace PRIBELIO
 
 		private void menuDescriptiveStats_Click(object sender, System.EventArgs e)
 		{
+			if(!itemChosen())
+				return;
+			addTab("Descriptive Statistics", new DescriptiveStats(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded(), false, ""));
 		}
 
 		private void menuPayFactorSummary_Click(object sender, System.EventArgs e)
