@@ -1307,7 +1307,7 @@ namespace PRIBELIO
 					}
 					else if(degree == 2)
 					{
-						file.WriteLine("Characteristic," + label5.Text);
+						file.WriteLine("Characteristic," + label1.Text);
 						file.WriteLine(label5.Text + "," + label9.Text.Replace("Correlation Coeff: ", ""));
 					}
 					else if(degree == 3)
