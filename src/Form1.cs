@@ -638,6 +638,7 @@ namespace PRIBELIO
 
 		private void menuCorrelatedTest_Click(object sender, System.EventArgs e)
 		{
+			new CorrelatedTest().Show();
 		}
 	}
 }
