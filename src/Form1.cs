@@ -692,6 +692,7 @@ namespace PRIBELIO
 
 		private void menuCorrelatedTest_Click(object sender, System.EventArgs e)
 		{
+			new CorrelatedTest().Show();
 		}
 	}
 }
