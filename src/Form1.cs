@@ -626,6 +626,9 @@ namespace PRIBELIO
 
 		private void menuProcessControl_Click(object sender, System.EventArgs e)
 		{
+			if(!itemChosen())
+				return;
+			addTab("Process Control", new ProcessControl(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded()));
 		}
 
 		private void menuPayEquationGraph_Click(object sender, System.EventArgs e)

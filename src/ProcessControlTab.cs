@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Data;
 using Bluebit.MatrixLibrary;
-using DataGridColumns;
 
 namespace PRIBELIO
 {
@@ -896,8 +895,8 @@ namespace PRIBELIO
 				for (int i = 0; i < X.Length; i++)
 				{
 					UCLArray[i] = UCL + target;
-					LCLArray[i] = UCL - target;
-					TARArray[i] = UCL;
+					LCLArray[i] = target - UCL;
+					TARArray[i] = target;
 					X[i] = minX_value+i*dX;
 				}
 			
