@@ -122,7 +122,7 @@ namespace PRIBELIO
 
 				// The limit lines span lowerIndex to upperIndex. With a single point, 0..0 would
 				// give dX = 0 and 100 identical X values, so the span is widened to -1..1, giving
-				// dX = 0.02.
+				// dX = 2/99.
 				int upperIndex = data.Count - 1;
 				int lowerIndex = 0;
 				if(upperIndex == 0)
@@ -722,10 +722,8 @@ namespace PRIBELIO
 		private void addDataAverageLine(double mean, double minX_value, double maxX_value)
 		{
 
-			// 100 evenly spaced X values starting at minX_value. The last one is minX_value + 99 *
-			// dX, one step short of maxX_value. Example: 0..9 gives dX = 0.09 and a last X of
-			// 8.91.
-			double dX = (maxX_value - minX_value)/100;
+			// 100 evenly spaced X values from minX_value to maxX_value.
+			double dX = (maxX_value - minX_value)/99;
 			
 			double[] X = new double[100];
 			double[] Y = new double[X.Length];
@@ -842,7 +840,7 @@ namespace PRIBELIO
 		/// <param name="Target">target value</param>
 		private void userInput(string type, double minX_value, double maxX_value, double UCL, double LCL, double Target, bool isRm)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 			double[] X = new double[100];
 			// Always sets the spec label to "Target Value ± Tolerance", whatever type is passed.
 			label4.Text = "Target Value ± Tolerance";
@@ -877,7 +875,7 @@ namespace PRIBELIO
 
 		private void type0(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			// Only row 0 of pic is read. A blank or whitespace field disables the chart, turns the
 			// plot background red and shows the ERROR link, which explains the missing specs.
@@ -914,7 +912,7 @@ namespace PRIBELIO
 
 		private void type1(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			if(pic.Rows[0]["PICMin"].ToString().Trim().Length > 0)
 			{
@@ -944,7 +942,7 @@ namespace PRIBELIO
 
 		private void type2(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			if(pic.Rows[0]["PICMax"].ToString().Trim().Length > 0)
 			{
@@ -975,7 +973,7 @@ namespace PRIBELIO
 
 		private void type3(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			if(pic.Rows[0]["PICDeviation"].ToString().Trim().Length > 0 && pic.Rows[0]["PICMin"].ToString().Trim().Length > 0 && pic.Rows[0]["PICMax"].ToString().Trim().Length > 0  && pic.Rows[0]["PICTarget"].ToString().Trim().Length > 0 )
 			{
@@ -1028,7 +1026,7 @@ namespace PRIBELIO
 
 		private void type4(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			if(pic.Rows[0]["PICMin"].ToString().Trim().Length > 0 && pic.Rows[0]["PICMax"].ToString().Trim().Length > 0)
 			{

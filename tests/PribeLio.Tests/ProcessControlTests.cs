@@ -74,6 +74,8 @@ namespace PribeLio.Tests
 				Assert.Equal(2, s.Length);
 				Assert.Equal(Results, Y(s[0]));
 				Assert.Equal(Repeat(Results.Average(), 100), Y(s[1]), new RoundingComparer());
+				// The mean line reaches the last point.
+				Assert.Equal(11.0, (double)s[1].X[99], 9);
 				C1Chart chart = Field<C1Chart>(tab, "chart1");
 				Assert.Equal("1 - 1", chart.ChartArea.AxisX.ValueLabels[0].Text);
 				Assert.Equal("3 - 4", chart.ChartArea.AxisX.ValueLabels[11].Text);
