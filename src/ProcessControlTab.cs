@@ -689,6 +689,7 @@ namespace PRIBELIO
 			// toolTip1
 			// 
 			this.toolTip1.AutomaticDelay = 0;
+			this.toolTip1.AutoPopDelay = 5000;
 			this.toolTip1.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(0)), ((System.Byte)(64)));
 			// 
 			// ProcessControlTab
