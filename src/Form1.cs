@@ -630,6 +630,9 @@ namespace PRIBELIO
 
 		private void menuProcessControl_Click(object sender, System.EventArgs e)
 		{
+			if(!itemChosen())
+				return;
+			addTab("Process Control", new ProcessControl(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded()));
 		}
 
 		/// <summary>

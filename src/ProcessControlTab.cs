@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Data;
 using Bluebit.MatrixLibrary;
-using DataGridColumns;
 
 namespace PRIBELIO
 {
@@ -123,7 +122,7 @@ namespace PRIBELIO
 
 				// The limit lines span lowerIndex to upperIndex. With a single point, 0..0 would
 				// give dX = 0 and 100 identical X values, so the span is widened to -1..1, giving
-				// dX = 0.02.
+				// dX = 2/99.
 				int upperIndex = data.Count - 1;
 				int lowerIndex = 0;
 				if(upperIndex == 0)
@@ -690,6 +689,7 @@ namespace PRIBELIO
 			// toolTip1
 			// 
 			this.toolTip1.AutomaticDelay = 0;
+			this.toolTip1.AutoPopDelay = 5000;
 			this.toolTip1.ForeColor = System.Drawing.Color.FromArgb(((System.Byte)(64)), ((System.Byte)(0)), ((System.Byte)(64)));
 			// 
 			// ProcessControlTab
@@ -723,10 +723,8 @@ namespace PRIBELIO
 		private void addDataAverageLine(double mean, double minX_value, double maxX_value)
 		{
 
-			// 100 evenly spaced X values starting at minX_value. The last one is minX_value + 99 *
-			// dX, one step short of maxX_value. Example: 0..9 gives dX = 0.09 and a last X of
-			// 8.91.
-			double dX = (maxX_value - minX_value)/100;
+			// 100 evenly spaced X values from minX_value to maxX_value.
+			double dX = (maxX_value - minX_value)/99;
 			
 			double[] X = new double[100];
 			double[] Y = new double[X.Length];
@@ -843,7 +841,7 @@ namespace PRIBELIO
 		/// <param name="Target">target value</param>
 		private void userInput(string type, double minX_value, double maxX_value, double UCL, double LCL, double Target, bool isRm)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 			double[] X = new double[100];
 			// Always sets the spec label to "Target Value ± Tolerance", whatever type is passed.
 			label4.Text = "Target Value ± Tolerance";
@@ -878,7 +876,7 @@ namespace PRIBELIO
 
 		private void type0(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			// Only row 0 of pic is read. A blank or whitespace field disables the chart, turns the
 			// plot background red and shows the ERROR link, which explains the missing specs.
@@ -896,8 +894,8 @@ namespace PRIBELIO
 				for (int i = 0; i < X.Length; i++)
 				{
 					UCLArray[i] = UCL + target;
-					LCLArray[i] = UCL - target;
-					TARArray[i] = UCL;
+					LCLArray[i] = target - UCL;
+					TARArray[i] = target;
 					X[i] = minX_value+i*dX;
 				}
 			
@@ -915,7 +913,7 @@ namespace PRIBELIO
 
 		private void type1(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			if(pic.Rows[0]["PICMin"].ToString().Trim().Length > 0)
 			{
@@ -945,7 +943,7 @@ namespace PRIBELIO
 
 		private void type2(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			if(pic.Rows[0]["PICMax"].ToString().Trim().Length > 0)
 			{
@@ -976,7 +974,7 @@ namespace PRIBELIO
 
 		private void type3(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			if(pic.Rows[0]["PICDeviation"].ToString().Trim().Length > 0 && pic.Rows[0]["PICMin"].ToString().Trim().Length > 0 && pic.Rows[0]["PICMax"].ToString().Trim().Length > 0  && pic.Rows[0]["PICTarget"].ToString().Trim().Length > 0 )
 			{
@@ -1029,7 +1027,7 @@ namespace PRIBELIO
 
 		private void type4(DataTable pic, double minX_value, double maxX_value)
 		{
-			double dX = (maxX_value - minX_value)/100;
+			double dX = (maxX_value - minX_value)/99;
 
 			if(pic.Rows[0]["PICMin"].ToString().Trim().Length > 0 && pic.Rows[0]["PICMax"].ToString().Trim().Length > 0)
 			{
