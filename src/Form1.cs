@@ -618,10 +618,18 @@ namespace PRIBELIO
 
 		private void menuPayFactorSummary_Click(object sender, System.EventArgs e)
 		{
+			if(!itemChosen())
+				return;
+			int compositeType = int.Parse(new ItemClass().getCompositeType(getItemID()).ToString());
+			addTab("Pay Factor Report (Summary)", new PayFactorReportTab(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded(), 1, compositeType, 0, 0, 0, false, false, null, null, null));
 		}
 
 		private void menuPayFactorDetail_Click(object sender, System.EventArgs e)
 		{
+			if(!itemChosen())
+				return;
+			int compositeType = int.Parse(new ItemClass().getCompositeType(getItemID()).ToString());
+			addTab("Pay Factor Report (Detailed)", new PayFactorReportTab(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded(), 1, compositeType, 0, 0, 1, false, false, null, null, null));
 		}
 
 		private void menuProcessControl_Click(object sender, System.EventArgs e)

@@ -1098,7 +1098,7 @@ namespace PRIBELIO
                                             else if (type == 2)
                                             {
                                                 object multiID = tempItem.Rows[0]["MultiEqID"];
-                                                DataTable tempMulti = new MultiEquationClass().SelectByMultiID(multiID);
+                                                DataTable tempMulti = new MultiEquationDataClass().SelectByMultiID(multiID);
                                                 if (tempMulti.Rows.Count > 0)
                                                 {
                                                     double pf = 0;
@@ -1262,7 +1262,7 @@ namespace PRIBELIO
         /// </summary>
         private bool getMultiReport(object multiID, double PWL_Total, out double PF)
         {
-            MultiEquationClass newMulti = new MultiEquationClass();
+            MultiEquationDataClass newMulti = new MultiEquationDataClass();
             PF = 0;
             DataTable multiTable = newMulti.SelectByMultiID(multiID);
             if (multiTable.Rows.Count > 0)
