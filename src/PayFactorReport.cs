@@ -124,6 +124,10 @@ namespace PRIBELIO  {
 				dataGridView1.DataMember="Table1";
 			}
 
+			// Sized to all cells once every column is in place: Mono's grid fails to size a column
+			// added while the new-row line lacks its cell.
+			dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+
 			// This path is used by Open with Excel. A report_name holding characters that are
 			// invalid in a file name would make the path invalid.
 			saveFileDialog1.FileName= System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop)+"\\"+ report_name+ ".csv";
@@ -553,7 +557,6 @@ namespace PRIBELIO  {
 			// dataGridView1
 			// 
 			this.dataGridView1.AutoGenerateColumns = false;
-			this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.projectNameDataGridViewTextBoxColumn1,
 			this.projectNumberDataGridViewTextBoxColumn,

@@ -222,6 +222,7 @@ namespace PRIBELIO
                             bool add = false;
                             bool isFirstPage = true;
                             bool hasSample = false;
+                            contractError = false;
                             for (int i = 0; i < charsAdded.Rows.Count; i++)
                             {
                                 object charID = charsAdded.Rows[i]["CharacteristicID"];
@@ -320,7 +321,7 @@ namespace PRIBELIO
                                                     }
                                                     // For the combined category, one flag per
                                                     // characteristic is wanted. The owner result only
-                                                    // adds a flag when the contractor query added false,
+                                                    // sets the contractor's flag when that was false,
                                                     // so a true from either source counts once.
                                                     if (sampleType == 3)
                                                     {
@@ -328,11 +329,11 @@ namespace PRIBELIO
                                                         {
                                                             if (samplesByLot.Rows.Count > 0)
                                                             {
-                                                                totalNumbers.Add(true);
+                                                                totalNumbers[totalNumbers.Count - 1] = true;
                                                             }
                                                             else
                                                             {
-                                                                totalNumbers.Add(false);
+                                                                totalNumbers[totalNumbers.Count - 1] = false;
                                                             }
                                                         }
                                                     }
@@ -420,19 +421,18 @@ namespace PRIBELIO
                                                         dataNumber.Add(samplesByLot.Rows[iz]["Sample Number"].ToString());
                                                         dataResultsString.Add(samplesByLot.Rows[iz]["TestResult"].ToString());
                                                     }
-                                                    // For the all-owner category, a second flag is added
-                                                    // only if the split query found nothing. This keeps
-                                                    // totalNumbers aligned one entry per characteristic
-                                                    // in the common case.
+                                                    // For the all-owner category, the owner result only
+                                                    // sets the split query's flag when that was false,
+                                                    // keeping one flag per characteristic.
                                                     if (((bool)totalNumbers[totalNumbers.Count - 1]) == false)
                                                     {
                                                         if (samplesByLot.Rows.Count > 0)
                                                         {
-                                                            totalNumbers.Add(true);
+                                                            totalNumbers[totalNumbers.Count - 1] = true;
                                                         }
                                                         else
                                                         {
-                                                            totalNumbers.Add(false);
+                                                            totalNumbers[totalNumbers.Count - 1] = false;
                                                         }
                                                     }
                                                 }
@@ -654,6 +654,8 @@ namespace PRIBELIO
 
                                                             totalPFs.Add("error");
                                                             totalPWLs.Add(0);
+                                                            contractError = true;
+                                                            contractErrors = contractErrors + "\t - WARNING not enough samples for Contract Number:" + contractsAdded.Rows[a]["Contract Number"] + ", Project: " + projectsAdded.Rows[b]["Project Name"] + " (" + projectsAdded.Rows[b]["Project Number"] + "), Item Number: " + new ItemClass().getNumber(itemID) + ", Characteristic: " + charsAdded.Rows[i]["Name"] + "\n";
                                                         }
                                                         if (isDetailed)
                                                         {
@@ -723,6 +725,8 @@ namespace PRIBELIO
 
                                                             totalPFs.Add("error");
                                                             totalPWLs.Add(0);
+                                                            contractError = true;
+                                                            contractErrors = contractErrors + "\t - WARNING not enough samples for Contract Number:" + contractsAdded.Rows[a]["Contract Number"] + ", Project: " + projectsAdded.Rows[b]["Project Name"] + " (" + projectsAdded.Rows[b]["Project Number"] + "), Item Number: " + new ItemClass().getNumber(itemID) + ", Characteristic: " + charsAdded.Rows[i]["Name"] + "\n";
                                                         }
                                                         if (isDetailed)
                                                         {
@@ -1127,7 +1131,7 @@ namespace PRIBELIO
                         }
                     }
                 }
-                if (contractError)
+                if (contractErrors.Length > 0)
                 {
                     newReport.addErrors(contractErrors);
                     errorsOccured = true;
@@ -1509,14 +1513,13 @@ namespace PRIBELIO
         }
 
         /// <summary>
-        /// Removes only the first tab before rebuilding. With more than one contract, earlier tabs
-        /// beyond the first remain alongside the new ones.
+        /// Removes every contract's tab before rebuilding.
         /// </summary>
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (tabControl1.TabCount > 0)
             {
-                tabControl1.TabPages.RemoveAt(0);
+                tabControl1.TabPages.Clear();
             }
             this.getSamples(comboBox1.SelectedIndex + 1);
         }
