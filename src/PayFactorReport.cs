@@ -124,10 +124,6 @@ namespace PRIBELIO  {
 				dataGridView1.DataMember="Table1";
 			}
 
-			// Sized to all cells once every column is in place: Mono's grid fails to size a column
-			// added while the new-row line lacks its cell.
-			dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-
 			// This path is used by Open with Excel. A report_name holding characters that are
 			// invalid in a file name would make the path invalid.
 			saveFileDialog1.FileName= System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop)+"\\"+ report_name+ ".csv";
@@ -195,6 +191,9 @@ namespace PRIBELIO  {
 		/// so a report with data is left as it is.
 		/// </summary>
 		public void checkForSamples() {
+			// Sized to all cells once every column and row is in place: Mono's grid fails to size a
+			// column added while the new-row line lacks its cell, and sizes added rows by the headers.
+			dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			if (dataTable1.Rows.Count==0) {
 				if(showDetail) {	
 					object[] vals = new object[12];

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -55,6 +56,22 @@ namespace PribeLio.Tests
 			return tab;
 		}
 
+		/// <summary>Starts the report from the main window's menu, on project 1 and item HMA-1 of the default
+		/// database that the window opens.</summary>
+		static PayFactorReportTab FromMenu(Form1 form, string handler)
+		{
+			TestDb.Exec(Input);
+			form.editProject(1);
+			ClosingErrors(() => typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+			return (PayFactorReportTab)form.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+		}
+
+		static Form1 MainWindow()
+		{
+			TestDb.Create(Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "Database Files", "Database.mdb"));
+			return new Form1();
+		}
+
 		static TabControl Tabs(PayFactorReportTab tab)
 		{
 			return tab.Controls.OfType<TabControl>().Single();
@@ -90,12 +107,11 @@ namespace PribeLio.Tests
 		}
 
 		[Fact]
-		public void SummaryShowsPWLAndPayFactorOfEachCharacteristicOfALot()
+		public void SummaryFromTheMenuShowsPWLAndPayFactorOfEachCharacteristicOfALot()
 		{
-			Open();
-			using (PayFactorReportTab tab = Run(1, 0, 0))
+			using (Form1 form = MainWindow())
 			{
-				DataTable t = Rows(tab);
+				DataTable t = Rows(FromMenu(form, "menuPayFactorSummary_Click"));
 				DataRow density = Find(t, 0, "Lot Number", "3");
 				DataRow thickness = t.Rows[t.Rows.IndexOf(density) + 1];
 				Assert.Equal(new object[] { "Main Street", "P-1", "3", "Density", "5", "95.3", "1.7621" }, density.ItemArray.Take(7).ToArray());
@@ -113,10 +129,9 @@ namespace PribeLio.Tests
 		[Fact]
 		public void DetailedReportListsTheSamplesBesideTheLotStatistics()
 		{
-			Open();
-			using (PayFactorReportTab tab = Run(1, 0, 1))
+			using (Form1 form = MainWindow())
 			{
-				DataTable t = Rows(tab);
+				DataTable t = Rows(FromMenu(form, "menuPayFactorDetail_Click"));
 				Assert.Equal(12, t.Columns.Count);
 				int first = t.Rows.IndexOf(Find(t, 0, "Lot Number", "1"));
 				Assert.Equal(new object[] { "1-1", new DateTime(2024, 5, 1).ToShortDateString(), "95.1", "5" }, new[] { t.Rows[first][4], t.Rows[first][5], t.Rows[first][6], t.Rows[first][7] });
