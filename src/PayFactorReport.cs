@@ -191,6 +191,9 @@ namespace PRIBELIO  {
 		/// so a report with data is left as it is.
 		/// </summary>
 		public void checkForSamples() {
+			// Sized to all cells once every column and row is in place: Mono's grid fails to size a
+			// column added while the new-row line lacks its cell, and sizes added rows by the headers.
+			dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			if (dataTable1.Rows.Count==0) {
 				if(showDetail) {	
 					object[] vals = new object[12];
@@ -553,7 +556,6 @@ namespace PRIBELIO  {
 			// dataGridView1
 			// 
 			this.dataGridView1.AutoGenerateColumns = false;
-			this.dataGridView1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.projectNameDataGridViewTextBoxColumn1,
 			this.projectNumberDataGridViewTextBoxColumn,
