@@ -68,7 +68,7 @@ namespace PribeLio.Tests
 
 		static Form1 MainWindow()
 		{
-			TestDb.Create(Path.Combine(Path.GetDirectoryName(typeof(Form1).Assembly.Location), "Database Files", "Database.mdb"));
+			TestDb.Open();
 			return new Form1();
 		}
 
