@@ -285,7 +285,7 @@ namespace PRIBELIO
 			// Form1
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(1260, 760);
+			this.ClientSize = new System.Drawing.Size(1000, 700);
 			this.Controls.Add(this.tabControl1);
 			this.Controls.Add(this.panelProject);
 			this.Menu = this.mainMenu1;
