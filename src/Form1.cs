@@ -530,7 +530,8 @@ namespace PRIBELIO
 
 		public void saveProject()
 		{
-			BindingContext[dataGridPIC.DataSource ?? new object()].EndCurrentEdit();
+			if(dataGridPIC.DataSource != null)
+				BindingContext[dataGridPIC.DataSource].EndCurrentEdit();
 			object stateID = comboBoxState.SelectedValue;
 			ProjectClass project = new ProjectClass();
 			if(projectID == null)

@@ -17,13 +17,12 @@ namespace System.Data.OleDb
 {
 	public enum OleDbType { Integer, Double, WChar, BigInt, SmallInt, VarWChar, Date, Boolean, VarChar, LongVarWChar }
 
-	public class OleDbConnection : IDisposable
+	public class OleDbConnection
 	{
 		private string connectionString = "";
 		internal SqliteConnection Inner;
 
 		public OleDbConnection() { }
-		public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
 
 		public string ConnectionString
 		{
@@ -66,8 +65,6 @@ namespace System.Data.OleDb
 				Inner.Close();
 			Inner = null;
 		}
-
-		public void Dispose() { Close(); }
 	}
 
 	public class OleDbException : Exception
@@ -83,7 +80,6 @@ namespace System.Data.OleDb
 		public string SourceColumn;
 		public object Value;
 
-		public OleDbParameter() { }
 		public OleDbParameter(string name, object value) { ParameterName = name; Value = value; }
 		public OleDbParameter(string name, OleDbType type) { ParameterName = name; OleDbType = type; }
 		public OleDbParameter(string name, OleDbType type, int size) : this(name, type) { Size = size; }
@@ -118,7 +114,7 @@ namespace System.Data.OleDb
 		public void AddRange(OleDbParameter[] values) { base.AddRange(values); }
 	}
 
-	public class OleDbCommand : IDisposable
+	public class OleDbCommand
 	{
 		public string CommandText = "";
 		public OleDbConnection Connection;
@@ -229,8 +225,6 @@ namespace System.Data.OleDb
 					return r.Read() ? JetResult(r.GetValue(0)) : null;
 			});
 		}
-
-		public void Dispose() { }
 	}
 
 	public class OleDbDataAdapter
