@@ -140,7 +140,15 @@ namespace PRIBELIO
 		private void DescriptiveStats_Summary_VisibleChanged(object sender, System.EventArgs e)
 		{
 			// The page brought to the front shows its totals in the parent's Total Statistics box.
-			if(Visible && parent != null)
+			if(Visible)
+			{
+				showTotals();
+			}
+		}
+
+		public void showTotals()
+		{
+			if(parent != null)
 			{
 				parent.setTotalStats(name, mean, stdev, skew, kurt, count);
 			}

@@ -71,7 +71,11 @@ namespace PRIBELIO
 		{
 			InitializeComponent();
 			openConnection();
-			newProject();
+			// Without a database the window opens empty, so that Locate Database can be used.
+			if(connection.State == ConnectionState.Open)
+				newProject();
+			else
+				showPIC();
 		}
 
 		/// <summary>
@@ -226,7 +230,7 @@ namespace PRIBELIO
 																					   this.buttonAddItem, this.buttonRemoveItem, this.labelPIC, this.dataGridPIC, this.buttonSave});
 			this.panelProject.Dock = System.Windows.Forms.DockStyle.Left;
 			this.panelProject.Name = "panelProject";
-			this.panelProject.Size = new System.Drawing.Size(400, 700);
+			this.panelProject.Size = new System.Drawing.Size(392, 700);
 			this.labelName.Location = new System.Drawing.Point(8, 12);
 			this.labelName.Size = new System.Drawing.Size(96, 20);
 			this.labelName.Text = "Project Name:";
@@ -284,8 +288,7 @@ namespace PRIBELIO
 			// 
 			// Form1
 			// 
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(1000, 700);
+			this.ClientSize = new System.Drawing.Size(1264, 740);
 			this.Controls.Add(this.tabControl1);
 			this.Controls.Add(this.panelProject);
 			this.Menu = this.mainMenu1;
@@ -330,7 +333,8 @@ namespace PRIBELIO
 		}
 
 		/// <summary>
-		/// Stores the chosen .mdb as the database to use (see AssemblyDirectory) and reconnects.
+		/// Stores the chosen .mdb as the database to use (see AssemblyDirectory), reconnects and
+		/// empties the panel of the old database's project.
 		/// </summary>
 		private void menuLocateDatabase_Click(object sender, System.EventArgs e)
 		{
@@ -340,6 +344,8 @@ namespace PRIBELIO
 			appkey.SetValue("Database Location", openFileDialog1.FileName);
 			appkey.SetValue("Use default", false);
 			openConnection();
+			if(connection.State == ConnectionState.Open)
+				newProject();
 		}
 	
 		private void menuNewProject_Click(object sender, System.EventArgs e)
@@ -480,16 +486,7 @@ namespace PRIBELIO
 		{
 			if(picTables.Contains(itemID))
 				return (DataTable)picTables[itemID];
-			DataTable table = new DataTable("PIC");
-			table.Columns.Add("CharacteristicID", typeof(int));
-			table.Columns.Add("Characteristic", typeof(string));
-			table.Columns.Add("Mean", typeof(double));
-			table.Columns.Add("Deviation", typeof(double));
-			table.Columns.Add("Max", typeof(double));
-			table.Columns.Add("Min", typeof(double));
-			table.Columns.Add("Target", typeof(double));
-			table.Columns["CharacteristicID"].ColumnMapping = MappingType.Hidden;
-			table.Columns["Characteristic"].ReadOnly = true;
+			DataTable table = newPICTable();
 			DataTable chars = new CharacteristicClass().SelectCharAdded(itemID);
 			foreach(DataRow c in chars.Rows)
 			{
@@ -507,16 +504,33 @@ namespace PRIBELIO
 				}
 				table.Rows.Add(row);
 			}
+			picTables[itemID] = table;
+			return table;
+		}
+
+		private DataTable newPICTable()
+		{
+			DataTable table = new DataTable("PIC");
+			table.Columns.Add("CharacteristicID", typeof(int));
+			table.Columns.Add("Characteristic", typeof(string));
+			table.Columns.Add("Mean", typeof(double));
+			table.Columns.Add("Deviation", typeof(double));
+			table.Columns.Add("Max", typeof(double));
+			table.Columns.Add("Min", typeof(double));
+			table.Columns.Add("Target", typeof(double));
+			table.Columns["CharacteristicID"].ColumnMapping = MappingType.Hidden;
+			table.Columns["Characteristic"].ReadOnly = true;
 			table.DefaultView.AllowNew = false;
 			table.DefaultView.AllowDelete = false;
-			picTables[itemID] = table;
 			return table;
 		}
 
 		private void showPIC()
 		{
 			object itemID = getItemID();
-			dataGridPIC.DataSource = itemID == null ? null : getPICTable(itemID).DefaultView;
+			// Without an item the grid shows an empty table: Mono's grid fails in OnLeave once its
+			// source is null.
+			dataGridPIC.DataSource = (itemID == null ? newPICTable() : getPICTable(itemID)).DefaultView;
 		}
 
 		/// <summary>
@@ -603,12 +617,13 @@ namespace PRIBELIO
 		}
 
 		/// <summary>
-		/// Shows an analysis as a new tab page beside the project panel.
+		/// Shows an analysis at its designed size as a new tab page beside the project panel; the
+		/// page scrolls where the window is smaller.
 		/// </summary>
 		public void addTab(string title, Control control)
 		{
 			TabPage page = new TabPage(title);
-			control.Dock = DockStyle.Fill;
+			page.AutoScroll = true;
 			page.Controls.Add(control);
 			tabControl1.TabPages.Add(page);
 			tabControl1.SelectedTab = page;

@@ -1910,6 +1910,9 @@ namespace PRIBELIO
 			summaryStatsTab.TabPages.Clear();
 			correlatedTab.TabPages.Clear();
 			generateReport();
+			// The summary page in front gives its totals, whichever page of the report is shown.
+			if(summaryStatsTab.SelectedTab != null)
+				((DescriptiveStats_Summary)summaryStatsTab.SelectedTab.Controls[0]).showTotals();
 		}
 		
 		private void menuItem26_Click(object sender, System.EventArgs e)

@@ -23,6 +23,13 @@ namespace PribeLio.Tests
 		/// </summary>
 		static DescriptiveStats Open(bool save, string folder)
 		{
+			MakeData();
+			return new DescriptiveStats(1, new ContractClass().SelectByContractID(new object[] { 1 }), new ProjectClass().Select(1), 1,
+				new CharacteristicClass().SelectCharAdded(1), save, folder);
+		}
+
+		static void MakeData()
+		{
 			TestDb.Open();
 			TestDb.Exec("INSERT INTO States ([State Name], Added) VALUES ('Ohio', 1)");
 			TestDb.Exec("INSERT INTO Contract ([Contract Number], StateID) VALUES ('C-1', 1)");
@@ -35,8 +42,6 @@ namespace PribeLio.Tests
 			TestDb.Exec("INSERT INTO Sample (LotID, [Sample Number], TestResult, ContrStateID) VALUES " +
 				"(1, '1', 1, 0), (1, '2', 2, 0), (2, '1', 3, 0), (2, '2', 6, 0), (3, '1', 2, 0), (3, '2', 4, 0), (4, '1', 7, 0), (4, '2', 5, 0), " +
 				"(1, '11', 5, 1), (1, '12', 6, 1), (1, '13', 7, 1), (3, '11', 7, 1), (3, '12', 6, 1), (3, '13', 5, 1)");
-			return new DescriptiveStats(1, new ContractClass().SelectByContractID(new object[] { 1 }), new ProjectClass().Select(1), 1,
-				new CharacteristicClass().SelectCharAdded(1), save, folder);
 		}
 
 		[Fact]
@@ -59,6 +64,25 @@ namespace PribeLio.Tests
 				Assert.Equal("Total Statistics for characteristic: A", Field<GroupBox>(stats, "groupBox1").Text);
 				Assert.Equal(new[] { "3", Math.Round(Math.Sqrt(14 / 3.0), 5).ToString(), Math.Round(12 / Math.Pow(14 / 3.0, 1.5), 5).ToString(), "1.5" },
 					new[] { "label7", "label8", "label16", "label12" }.Select(l => Field<Label>(stats, l).Text));
+			}
+		}
+
+		[Fact]
+		public void TotalsFollowTheCategoryWhileTheCorrelationPageIsInFront()
+		{
+			MakeData();
+			TestDb.Exec("INSERT INTO PIC (ProjectID, ItemID, CharacteristicID) VALUES (1, 1, 1), (1, 1, 2)");
+			using (Form1 form = new Form1())
+			{
+				form.editProject(1);
+				typeof(Form1).GetMethod("menuDescriptiveStats_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+				DescriptiveStats stats = (DescriptiveStats)form.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+				Assert.Equal("3", Field<Label>(stats, "label7").Text);
+				Field<TabControl>(stats, "tabControl1").SelectedIndex = 2;
+				// Owner tests of A: 5, 6, 7.
+				Field<ComboBox>(stats, "comboBox1").SelectedIndex = 1;
+				Assert.Equal("6", Field<Label>(stats, "label7").Text);
+				Assert.Equal(6.0, Field<double>(Field<DescriptiveStats_CorrGrid>(stats, "grid"), "total_mean"));
 			}
 		}
 

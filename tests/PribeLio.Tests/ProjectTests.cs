@@ -77,6 +77,27 @@ namespace PribeLio.Tests
 		}
 
 		[Fact]
+		public void ReloadingThePanelWhileTheLimitsGridHasTheFocusRaisesNothing()
+		{
+			MakeState();
+			using (Form1 form = new Form1())
+			{
+				form.Show();
+				Field<ListBox>(form, "listBoxItemsNotAdded").SelectedIndex = 0;
+				Call(form, "buttonAddItem_Click");
+				DataGrid limits = Field<DataGrid>(form, "dataGridPIC");
+				limits.Focus();
+				limits.CurrentCell = new DataGridCell(0, 2);
+				Application.DoEvents();
+				form.newProject();
+				Field<TextBox>(form, "textBoxName").Focus();
+				Application.DoEvents();
+				form.saveProject();
+				Assert.NotNull(form.getProjectID());
+			}
+		}
+
+		[Fact]
 		public void OpenAllProjectsReturnsTheProjectChosenInTheList()
 		{
 			MakeState();
