@@ -35,6 +35,12 @@ namespace PRIBELIO
 		private System.Windows.Forms.MenuItem menuPayEquationGraph;
 		private System.Windows.Forms.MenuItem menuTestResults;
 		private System.Windows.Forms.MenuItem menuCorrelatedTest;
+		private System.Windows.Forms.MenuItem menuProjectedPayFactors;
+		private System.Windows.Forms.MenuItem menuSaveDescriptiveStats;
+		private System.Windows.Forms.MenuItem menuSeparator2;
+		private System.Windows.Forms.MenuItem menuPWLRounding;
+		private System.Windows.Forms.MenuItem menuPFRounding;
+		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
 		private System.Windows.Forms.Panel panelProject;
 		private System.Windows.Forms.Label labelName;
 		private System.Windows.Forms.TextBox textBoxName;
@@ -66,6 +72,12 @@ namespace PRIBELIO
 		/// </summary>
 		private System.Collections.Hashtable picTables = new System.Collections.Hashtable();
 		private bool loadingProject;
+		/// <summary>
+		/// The rounding of every pay factor report opened: PWL 0 none, 1 nearest, 2 up, 3 down;
+		/// pay factor 0 none, 1 nearest, 2 down, 3 up (PayFactorReportTab.getPWLFormat/getPFFormat).
+		/// </summary>
+		private int pwlFormat;
+		private int pfFormat;
 
 		public Form1()
 		{
@@ -126,6 +138,12 @@ namespace PRIBELIO
 			this.menuPayEquationGraph = new System.Windows.Forms.MenuItem();
 			this.menuTestResults = new System.Windows.Forms.MenuItem();
 			this.menuCorrelatedTest = new System.Windows.Forms.MenuItem();
+			this.menuProjectedPayFactors = new System.Windows.Forms.MenuItem();
+			this.menuSaveDescriptiveStats = new System.Windows.Forms.MenuItem();
+			this.menuSeparator2 = new System.Windows.Forms.MenuItem();
+			this.menuPWLRounding = new System.Windows.Forms.MenuItem();
+			this.menuPFRounding = new System.Windows.Forms.MenuItem();
+			this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
 			this.panelProject = new System.Windows.Forms.Panel();
 			this.labelName = new System.Windows.Forms.Label();
 			this.textBoxName = new System.Windows.Forms.TextBox();
@@ -177,17 +195,32 @@ namespace PRIBELIO
 			this.menuAnalysis.Text = "&Analysis";
 			this.menuAnalysis.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																						 this.menuDescriptiveStats,
+																						 this.menuSaveDescriptiveStats,
 																						 this.menuPayFactorSummary,
 																						 this.menuPayFactorDetail,
+																						 this.menuProjectedPayFactors,
 																						 this.menuProcessControl,
 																						 this.menuPayEquationGraph,
-																						 this.menuTestResults});
+																						 this.menuTestResults,
+																						 this.menuSeparator2,
+																						 this.menuPWLRounding,
+																						 this.menuPFRounding});
 			this.menuDescriptiveStats.Text = "&Descriptive Statistics";
 			this.menuDescriptiveStats.Click += new System.EventHandler(this.menuDescriptiveStats_Click);
 			this.menuPayFactorSummary.Text = "&Pay Factor Report (Summary)";
 			this.menuPayFactorSummary.Click += new System.EventHandler(this.menuPayFactorSummary_Click);
 			this.menuPayFactorDetail.Text = "Pay Factor Report (&Detailed)";
 			this.menuPayFactorDetail.Click += new System.EventHandler(this.menuPayFactorDetail_Click);
+			this.menuSaveDescriptiveStats.Text = "&Save Descriptive Statistics...";
+			this.menuSaveDescriptiveStats.Click += new System.EventHandler(this.menuSaveDescriptiveStats_Click);
+			this.menuProjectedPayFactors.Text = "Pro&jected Pay Factors...";
+			this.menuProjectedPayFactors.Click += new System.EventHandler(this.menuProjectedPayFactors_Click);
+			this.menuSeparator2.Text = "-";
+			this.menuPWLRounding.Text = "PWL &Rounding";
+			this.menuPWLRounding.MenuItems.AddRange(roundingItems("None", "Nearest", "Up", "Down"));
+			this.menuPFRounding.Text = "Pay Factor R&ounding";
+			this.menuPFRounding.MenuItems.AddRange(roundingItems("None", "Nearest", "Down", "Up"));
+			this.folderBrowserDialog1.Description = "The folder for the descriptive statistics files";
 			this.menuProcessControl.Text = "Process &Control";
 			this.menuProcessControl.Click += new System.EventHandler(this.menuProcessControl_Click);
 			this.menuPayEquationGraph.Text = "Pay &Equation Graph";
@@ -641,7 +674,7 @@ namespace PRIBELIO
 			if(!itemChosen())
 				return;
 			int compositeType = int.Parse(new ItemClass().getCompositeType(getItemID()).ToString());
-			addTab("Pay Factor Report (Summary)", new PayFactorReportTab(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded(), 1, compositeType, 0, 0, 0, false, false, null, null, null));
+			addTab("Pay Factor Report (Summary)", new PayFactorReportTab(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded(), 1, compositeType, pwlFormat, pfFormat, 0, false, false, null, null, null));
 		}
 
 		private void menuPayFactorDetail_Click(object sender, System.EventArgs e)
@@ -649,7 +682,34 @@ namespace PRIBELIO
 			if(!itemChosen())
 				return;
 			int compositeType = int.Parse(new ItemClass().getCompositeType(getItemID()).ToString());
-			addTab("Pay Factor Report (Detailed)", new PayFactorReportTab(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded(), 1, compositeType, 0, 0, 1, false, false, null, null, null));
+			addTab("Pay Factor Report (Detailed)", new PayFactorReportTab(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded(), 1, compositeType, pwlFormat, pfFormat, 1, false, false, null, null, null));
+		}
+
+		/// <summary>
+		/// Projects the pay factors of the item's characteristics for the sample sizes typed, from
+		/// the typed means and standard deviations or from those of all the project's lots.
+		/// </summary>
+		private void menuProjectedPayFactors_Click(object sender, System.EventArgs e)
+		{
+			if(!itemChosen())
+				return;
+			DataTable chars = getCharsAdded();
+			ProjectedPayFactors input = new ProjectedPayFactors(chars);
+			if(input.ShowDialog() != DialogResult.OK)
+				return;
+			int compositeType = int.Parse(new ItemClass().getCompositeType(getItemID()).ToString());
+			addTab("Projected Pay Factors", new PayFactorReportTab(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), chars, 1, compositeType, pwlFormat, pfFormat, 0,
+				true, input.getRiskInput(), input.getSampleSizes(), input.getMeans(), input.getStdevs()));
+		}
+
+		/// <summary>
+		/// Descriptive statistics whose summary and detail of each characteristic are also written
+		/// as CSV files into the folder chosen.
+		/// </summary>
+		private void menuSaveDescriptiveStats_Click(object sender, System.EventArgs e)
+		{
+			if(itemChosen() && folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+				addTab("Descriptive Statistics", new DescriptiveStats(getStateID(), getContractsAdded(), getProjectsAdded(), getItemID(), getCharsAdded(), true, folderBrowserDialog1.SelectedPath));
 		}
 
 		private void menuProcessControl_Click(object sender, System.EventArgs e)
@@ -704,6 +764,32 @@ namespace PRIBELIO
 				new MultiGraph(n - 1, c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9], c[10], c[11], c[12], c[13], c[14], c[15],
 					range[0], range[1], range[2], true, name, true).ShowDialog();
 			}
+		}
+
+		/// <summary>
+		/// The radio-checked choices of a rounding menu, by their index in the menu; none first.
+		/// </summary>
+		private System.Windows.Forms.MenuItem[] roundingItems(params string[] names)
+		{
+			System.Windows.Forms.MenuItem[] items = new System.Windows.Forms.MenuItem[names.Length];
+			for(int i = 0; i < names.Length; i++)
+			{
+				items[i] = new System.Windows.Forms.MenuItem(names[i], new System.EventHandler(this.menuRounding_Click));
+				items[i].RadioCheck = true;
+			}
+			items[0].Checked = true;
+			return items;
+		}
+
+		private void menuRounding_Click(object sender, System.EventArgs e)
+		{
+			System.Windows.Forms.MenuItem chosen = (System.Windows.Forms.MenuItem)sender;
+			foreach(System.Windows.Forms.MenuItem item in chosen.Parent.MenuItems)
+				item.Checked = item == chosen;
+			if(chosen.Parent == menuPWLRounding)
+				pwlFormat = chosen.Index;
+			else
+				pfFormat = chosen.Index;
 		}
 
 		private static double toDouble(object value)

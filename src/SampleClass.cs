@@ -153,8 +153,9 @@ namespace PRIBELIO
                     OleDbCommand command = adapter.SelectCommand;
                     command.CommandText += Convert.ToInt64(lots.Rows[i]["LotID"]);
                 }
-                // With an empty lot table this closing parenthesis has no matching opening, so the
-                // query text is malformed.
+                // With an empty lot table no sample matches.
+                if (lots.Rows.Count == 0)
+                    adapter.SelectCommand.CommandText += "WHERE ( 1=0";
                 adapter.SelectCommand.CommandText += " )";
                 // Type 1 and unknown types add no filter and return every sample in the listed
                 // lots.

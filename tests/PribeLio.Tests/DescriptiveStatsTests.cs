@@ -21,11 +21,11 @@ namespace PribeLio.Tests
 		/// Contractor results A: lot 1 = 1, 2; lot 2 = 3, 6. B: lot 1 = 2, 4; lot 2 = 7, 5 (same sample
 		/// numbers, so the pairs are (1,2) (2,4) (3,7) (6,5)). Owner samples of lot 1 pair (5,7) (6,6) (7,5).
 		/// </summary>
-		static DescriptiveStats Open(bool save, string folder)
+		static DescriptiveStats Open()
 		{
 			MakeData();
 			return new DescriptiveStats(1, new ContractClass().SelectByContractID(new object[] { 1 }), new ProjectClass().Select(1), 1,
-				new CharacteristicClass().SelectCharAdded(1), save, folder);
+				new CharacteristicClass().SelectCharAdded(1), false, "");
 		}
 
 		static void MakeData()
@@ -47,7 +47,7 @@ namespace PribeLio.Tests
 		[Fact]
 		public void SummaryAndDetailShowLotAndTotalFigures()
 		{
-			using (DescriptiveStats stats = Open(false, ""))
+			using (DescriptiveStats stats = Open())
 			using (Form form = new Form())
 			{
 				DataTable summary = ((DescriptiveStats_Summary)Field<TabControl>(stats, "summaryStatsTab").TabPages[0].Controls[0]).getTable();
@@ -89,7 +89,7 @@ namespace PribeLio.Tests
 		[Fact]
 		public void CorrelationPairsContractorSamplesByLotAndSampleNumber()
 		{
-			using (DescriptiveStats stats = Open(false, ""))
+			using (DescriptiveStats stats = Open())
 			{
 				TabControl corr = Field<TabControl>(stats, "correlatedTab");
 				Assert.Equal(2, corr.TabCount);
@@ -103,7 +103,7 @@ namespace PribeLio.Tests
 		[Fact]
 		public void ContractorTestsWithoutSplitsPairContractorNotOwnerSamples()
 		{
-			using (DescriptiveStats stats = Open(false, ""))
+			using (DescriptiveStats stats = Open())
 			{
 				Field<ComboBox>(stats, "comboBox1").SelectedIndex = 2;
 				Assert.Equal(7 / Math.Sqrt(182), Field<double>(Field<TabControl>(stats, "correlatedTab").TabPages[1].Controls[0], "corr"), 9);
@@ -111,20 +111,37 @@ namespace PribeLio.Tests
 		}
 
 		[Fact]
-		public void SavingResultsWritesSummaryAndDetailCsvPerCharacteristic()
+		public void SaveDescriptiveStatisticsWritesTheFilesIntoTheFolderChosen()
 		{
 			string folder = Path.Combine(Path.GetTempPath(), "pribelio-ds-" + Guid.NewGuid());
 			Directory.CreateDirectory(folder);
-			using (Open(true, folder))
+			MakeData();
+			TestDb.Exec("INSERT INTO PIC (ProjectID, ItemID, CharacteristicID) VALUES (1, 1, 1), (1, 1, 2)");
+			using (Form1 form = new Form1())
+			using (Timer choosing = new Timer { Interval = 50 })
 			{
-				string[] lines = File.ReadAllLines(folder + "\\Descriptive Statistics (Summary) - B.csv");
-				Assert.StartsWith("State/Agency:,Ohio,Test Type:,All Contractor Tests,,Total Mean:,4.5,Total Skewness:,", lines[0]);
-				Assert.EndsWith(",Sample Size:,4", lines[0]);
-				Assert.StartsWith("Item Number:,401,Characteristic:,B,,Total Stdev:,", lines[1]);
-				Assert.Equal("Contract Number,Project,Lot Number,Sample Number,Date,Test Result,Lot Mean,Lot Stdev,Project Mean,Project Stdev,Contract Mean,Contract Stdev,Sample Size", lines[3]);
-				Assert.Equal(",,2,,,,6,1.41421,,,,,2", lines[5]);
-				Assert.Equal(8, File.ReadAllLines(folder + "\\Descriptive Statistics (Detail) - A.csv").Length);
+				form.editProject(1);
+				Field<FolderBrowserDialog>(form, "folderBrowserDialog1").SelectedPath = folder;
+				choosing.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+						foreach (Button ok in f.Controls.OfType<Button>().Where(b => b.Text == "OK"))
+						{
+							choosing.Stop();
+							ok.PerformClick();
+						}
+				};
+				choosing.Start();
+				typeof(Form1).GetMethod("menuSaveDescriptiveStats_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+				Assert.IsType<DescriptiveStats>(form.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0]);
 			}
+			string[] lines = File.ReadAllLines(folder + "\\Descriptive Statistics (Summary) - B.csv");
+			Assert.StartsWith("State/Agency:,Ohio,Test Type:,All Contractor Tests,,Total Mean:,4.5,Total Skewness:,", lines[0]);
+			Assert.EndsWith(",Sample Size:,4", lines[0]);
+			Assert.StartsWith("Item Number:,401,Characteristic:,B,,Total Stdev:,", lines[1]);
+			Assert.Equal("Contract Number,Project,Lot Number,Sample Number,Date,Test Result,Lot Mean,Lot Stdev,Project Mean,Project Stdev,Contract Mean,Contract Stdev,Sample Size", lines[3]);
+			Assert.Equal(",,2,,,,6,1.41421,,,,,2", lines[5]);
+			Assert.Equal(8, File.ReadAllLines(folder + "\\Descriptive Statistics (Detail) - A.csv").Length);
 		}
 	}
 }

@@ -66,6 +66,32 @@ namespace PribeLio.Tests
 			return (PayFactorReportTab)form.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
 		}
 
+		/// <summary>Analysis > Projected Pay Factors on project 1, typing sample size, mean and standard
+		/// deviation of each characteristic into the dialog.</summary>
+		static PayFactorReportTab Projected(Form1 form, params string[][] typed)
+		{
+			form.editProject(1);
+			using (Timer typing = new Timer { Interval = 50 })
+			{
+				typing.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+						if (f is ProjectedPayFactors)
+						{
+							typing.Stop();
+							DataTable table = (DataTable)typeof(ProjectedPayFactors).GetField("table", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+							for (int i = 0; i < typed.Length; i++)
+								for (int j = 0; j < 3; j++)
+									table.Rows[i][j + 1] = typed[i][j];
+							typeof(ProjectedPayFactors).GetMethod("buttonOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+						}
+				};
+				typing.Start();
+				ClosingErrors(() => typeof(Form1).GetMethod("menuProjectedPayFactors_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+			}
+			return (PayFactorReportTab)form.Controls.OfType<TabControl>().Single().SelectedTab.Controls[0];
+		}
+
 		static Form1 MainWindow()
 		{
 			TestDb.Open();
@@ -123,6 +149,59 @@ namespace PribeLio.Tests
 				Assert.Equal("Thickness", thickness["Characteristic"]);
 				Assert.Equal(82.33063, double.Parse(thickness["PWL"].ToString()), 4);
 				Assert.Equal(92.04878, double.Parse(thickness["Pay Factor"].ToString()), 4);
+			}
+		}
+
+		[Fact]
+		public void ProjectedPayFactorsOfTypedMeansAndDeviations()
+		{
+			using (Form1 form = MainWindow())
+			{
+				TestDb.Exec(Input);
+				// Lot 3's figures give lot 3's PWL and pay factors.
+				DataTable t = Rows(Projected(form, new[] { "5", "95.3", "1.762101" }, new[] { "5", "4.32", "0.334664" }));
+				Assert.Equal(new object[] { "Density", "5", "95.3" }, new[] { t.Rows[0]["Characteristic"], t.Rows[0]["Sample Size"], t.Rows[0]["Mean"] });
+				Assert.Equal(96.81041, double.Parse(t.Rows[0]["PWL"].ToString()), 3);
+				Assert.Equal(98.40521, double.Parse(t.Rows[0]["Pay Factor"].ToString()), 3);
+				Assert.Equal(82.33063, double.Parse(t.Rows[1]["PWL"].ToString()), 3);
+				Assert.Equal(92.04878, double.Parse(t.Rows[1]["Pay Factor"].ToString()), 3);
+				Assert.Equal(95.86263, double.Parse(t.Rows[2]["Pay Factor"].ToString()), 3);
+			}
+		}
+
+		[Fact]
+		public void ProjectedPayFactorsOfTheProjectsLotsPoolEveryLotAndSkipACharacteristicWithoutLots()
+		{
+			using (Form1 form = MainWindow())
+			{
+				TestDb.Exec(Input);
+				TestDb.Exec("INSERT INTO Characteristic VALUES (3,'Voids',1,1,NULL,1,1,3); INSERT INTO ItemChar VALUES (1,3,1,0.2,0.01);" +
+					"INSERT INTO PIC VALUES (1,1,3,NULL,NULL,NULL,2,NULL);");
+				DataTable t = Rows(Projected(form, new[] { "5", "", "" }, new[] { "5", "", "" }, new[] { "6", "", "" }));
+				// Density: the 11 contractor results of lots 1, 2 and 3; Thickness: 13 results.
+				Assert.Equal(new object[] { "95.0364", "1.5737" }, new[] { t.Rows[0]["Mean"], t.Rows[0]["Standard Dev"] });
+				Assert.Equal("4.3769", t.Rows[1]["Mean"]);
+				Assert.Equal(new object[] { "Voids", "error - no samples" }, new[] { t.Rows[2]["Characteristic"], t.Rows[2]["Pay Factor"] });
+			}
+		}
+
+		[Fact]
+		public void RoundingChosenInTheMenuRoundsPWLAndPayFactor()
+		{
+			using (Form1 form = MainWindow())
+			{
+				MenuItem analysis = form.Menu.MenuItems[1];
+				MethodInfo choose = typeof(Form1).GetMethod("menuRounding_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+				MenuItem pwl = analysis.MenuItems.Cast<MenuItem>().Single(m => m.Text == "PWL &Rounding");
+				MenuItem pf = analysis.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Pay Factor R&ounding");
+				choose.Invoke(form, new object[] { pwl.MenuItems[1], EventArgs.Empty });   // nearest
+				choose.Invoke(form, new object[] { pf.MenuItems[2], EventArgs.Empty });    // down
+				Assert.True(pwl.MenuItems[1].Checked && !pwl.MenuItems[0].Checked);
+				DataTable t = Rows(FromMenu(form, "menuPayFactorSummary_Click"));
+				DataRow density = Find(t, 0, "Lot Number", "3");
+				DataRow thickness = t.Rows[t.Rows.IndexOf(density) + 1];
+				// PWL 96.81 -> 97, PF 50 + 97 / 2 = 98.5 -> 98; PWL 82.33 -> 82, tabular PF 91.9 -> 91.
+				Assert.Equal(new object[] { "97", "98", "82", "91" }, new[] { density["PWL"], density["Pay Factor"], thickness["PWL"], thickness["Pay Factor"] });
 			}
 		}
 
