@@ -554,12 +554,15 @@ namespace PRIBELIO
                     for (int a = 0; a < projectsAdded.Rows.Count; a++)
                     {
                         object projectID = projectsAdded.Rows[a]["ProjectID"];
+                        // Only the contract's own projects, as the statistics count them.
+                        if (new ContractProjectClass().RelationshipExists(contractID, projectID) == false) continue;
 
                         // OleDb ignores the parameter names and binds by position to each "?" in
                         // the final command text. The AddWithValue order must match the
-                        // placeholder order: project, item, project, item, char1, char2, char1,
-                        // char2 for options 0–3, and project, item, char for option 4. For options
-                        // 0 to 4, the initial command text is replaced below before any fill.
+                        // placeholder order: project, item, project, item, char1, char1, char2,
+                        // char2 for options 0–3 (A is char1, B is char2), and project, item, char
+                        // for option 4. For options 0 to 4, the initial command text is replaced
+                        // below before any fill.
                         OleDbDataAdapter adapter = new OleDbDataAdapter(
                             "SELECT * FROM Contract", Form1.connection);
 
@@ -570,8 +573,8 @@ namespace PRIBELIO
                             adapter.SelectCommand.Parameters.AddWithValue("@ProjectB", projectID);
                             adapter.SelectCommand.Parameters.AddWithValue("@ItemB", lotID);
                             adapter.SelectCommand.Parameters.AddWithValue("@CharA1", char1);
-                            adapter.SelectCommand.Parameters.AddWithValue("@CharA2", char2);
-                            adapter.SelectCommand.Parameters.AddWithValue("@CharB1", char1);
+                            adapter.SelectCommand.Parameters.AddWithValue("@CharA2", char1);
+                            adapter.SelectCommand.Parameters.AddWithValue("@CharB1", char2);
                             adapter.SelectCommand.Parameters.AddWithValue("@CharB2", char2);
                         }
                         else if (outputOption == 4)
@@ -584,15 +587,15 @@ namespace PRIBELIO
                         if (outputOption == 0)
                         {
                             // This self-join pairs two samples with the same lot number and sample
-                            // number. A.SampleID<B.SampleID in the ON clause lists each pair once,
-                            // with the lower SampleID as A, so TestResult1 comes from A and
-                            // TestResult2 from B. Either sample may belong to char1 or char2.
+                            // number. A is always the char1 sample and B the char2 sample, so
+                            // TestResult1 comes from char1 and TestResult2 from char2, whichever
+                            // has the lower SampleID.
                             adapter.SelectCommand.CommandText = "SELECT A.TestResult AS TestResult1, B.TestResult AS TestResult2, A.SampleDate, A.[Sample Number], LotA.[Lot Number]" +
                                                                 "FROM (Sample AS A " +
                                                                 "INNER JOIN Lot AS LotA ON A.LotID = LotA.LotID) " +
                                                                 "INNER JOIN (Sample AS B " +
                                                                 "INNER JOIN Lot AS LotB ON B.LotID=LotB.LotID)" +
-                                                                "ON (A.SampleID<B.SampleID) " +
+                                                                "ON (A.SampleID<>B.SampleID) " +
                                                                 "AND (LotA.[Lot Number]=LotB.[Lot Number])" +
                                                                 "WHERE A.ContrStateID=0 " +
                                                                 "AND B.ContrStateID=0 " +
@@ -613,7 +616,7 @@ namespace PRIBELIO
                                                                 "INNER JOIN Lot AS LotA ON A.LotID = LotA.LotID) " +
                                                                 "INNER JOIN (Sample AS B " +
                                                                 "INNER JOIN Lot AS LotB ON B.LotID=LotB.LotID)" +
-                                                                "ON (A.SampleID<B.SampleID) " +
+                                                                "ON (A.SampleID<>B.SampleID) " +
                                                                 "AND (LotA.[Lot Number]=LotB.[Lot Number])" +
                                                                 "WHERE A.ContrStateID=1 " +
                                                                 "AND B.ContrStateID=1 " +
@@ -637,7 +640,7 @@ namespace PRIBELIO
                                                                 "INNER JOIN Lot AS LotA ON A.LotID = LotA.LotID) " +
                                                                 "INNER JOIN (Sample AS B " +
                                                                 "INNER JOIN Lot AS LotB ON B.LotID=LotB.LotID)" +
-                                                                "ON (A.SampleID<B.SampleID) " +
+                                                                "ON (A.SampleID<>B.SampleID) " +
                                                                 "AND (LotA.[Lot Number]=LotB.[Lot Number])" +
                                                                 "WHERE A.ContrStateID=0 " +
                                                                 "AND B.ContrStateID=0 " +
@@ -660,7 +663,7 @@ namespace PRIBELIO
                                                                 "INNER JOIN Lot AS LotA ON A.LotID = LotA.LotID) " +
                                                                 "INNER JOIN (Sample AS B " +
                                                                 "INNER JOIN Lot AS LotB ON B.LotID=LotB.LotID)" +
-                                                                "ON (A.SampleID<B.SampleID) " +
+                                                                "ON (A.SampleID<>B.SampleID) " +
                                                                 "AND (LotA.[Lot Number]=LotB.[Lot Number])" +
                                                                 "WHERE A.ContrStateID=0 " +
                                                                 "AND B.ContrStateID=0 " +
@@ -685,7 +688,7 @@ namespace PRIBELIO
                                                                 "INNER JOIN Lot AS LotA ON A.LotID = LotA.LotID) " +
                                                                 "INNER JOIN (Sample AS B " +
                                                                 "INNER JOIN Lot AS LotB ON B.LotID=LotB.LotID)" +
-                                                                "ON (A.SampleID<B.SampleID) " +
+                                                                "ON (A.SampleID<>B.SampleID) " +
                                                                 "AND (LotA.[Lot Number]=LotB.[Lot Number])" +
                                                                 "WHERE A.[Split Result] is NULL " +
                                                                 "AND B.[Split Result] IS NULL " +
@@ -705,8 +708,8 @@ namespace PRIBELIO
                         {
                             // Each row is one sample rather than a pair: x is the sample's own
                             // TestResult and y its Split Result, limited to samples that carry a
-                            // Split Sample Number. Only this query returns the Split Sample Number
-                            // column read in the constructor.
+                            // Split Sample Number and a Split Result. Only this query returns the
+                            // Split Sample Number column read in the constructor.
                             adapter.SelectCommand.CommandText = "SELECT Sample.TestResult AS TestResult1, Sample.[Split Result] AS TestResult2, Sample.SampleDate, Sample.[Sample Number], Sample.[Split Sample Number], Lot.[Lot Number] " +
                                                                                             "FROM (Sample " +
                                                                                             "INNER JOIN Lot ON Sample.LotID = Lot.LotID) " +
@@ -714,6 +717,7 @@ namespace PRIBELIO
                                                                                             "AND Lot.ProjectID=? " +
                                                                                             "AND Lot.ItemID=? " +
                                                                                             "AND Sample.[Split Sample Number] IS NOT NULL " +
+                                                                                            "AND Sample.[Split Result] IS NOT NULL " +
                                                                                             "AND Lot.CharacteristicID=? " +
                                                                                             "ORDER BY Lot.[Lot Number], Sample.[Sample Number]";
                         }

@@ -101,6 +101,38 @@ namespace PribeLio.Tests
 		}
 
 		[Fact]
+		public void CorrelationKeepsEachCharacteristicOnItsAxisAndCountsAProjectUnderItsOwnContract()
+		{
+			// Lot 3: the B sample (9) is entered before the A sample (8). Contract C-2 has no project.
+			MakeData();
+			TestDb.Exec("INSERT INTO Contract ([Contract Number], StateID) VALUES ('C-2', 1)");
+			TestDb.Exec("INSERT INTO Lot (ProjectID, ItemID, CharacteristicID, [Lot Number]) VALUES (1, 1, 1, '3'), (1, 1, 2, '3')");
+			TestDb.Exec("INSERT INTO Sample (LotID, [Sample Number], TestResult, ContrStateID) VALUES (6, '1', 9, 0), (5, '1', 8, 0)");
+			using (DescriptiveStats stats = new DescriptiveStats(1, new ContractClass().SelectByContractID(new object[] { 1, 2 }), new ProjectClass().Select(1), 1,
+				new CharacteristicClass().SelectCharAdded(1), false, ""))
+			{
+				Control corr = Field<TabControl>(stats, "correlatedTab").TabPages[1].Controls[0];
+				// A = 1, 2, 3, 6, 8 against B = 2, 4, 7, 5, 9.
+				Assert.Equal(25 / Math.Sqrt(34 * 29.2), Field<double>(corr, "corr"), 9);
+				Assert.Equal(5, ((DescriptiveStats_Correlation)corr).getChartSeries().Length);
+			}
+		}
+
+		[Fact]
+		public void SplitSamplesPairOnlySamplesWithASplitResult()
+		{
+			MakeData();
+			TestDb.Exec("UPDATE Sample SET [Split Sample Number] = 'S' || SampleID, [Split Result] = TestResult + 0.5 WHERE SampleID IN (1, 2)");
+			TestDb.Exec("UPDATE Sample SET [Split Sample Number] = 'S3' WHERE SampleID = 3");
+			using (DescriptiveStats stats = new DescriptiveStats(1, new ContractClass().SelectByContractID(new object[] { 1 }), new ProjectClass().Select(1), 1,
+				new CharacteristicClass().SelectCharAdded(1), false, ""))
+			{
+				Field<ComboBox>(stats, "comboBox1").SelectedIndex = 4;
+				Assert.Equal(2, ((DescriptiveStats_Correlation)Field<TabControl>(stats, "correlatedTab").TabPages[1].Controls[0]).getChartSeries().Length);
+			}
+		}
+
+		[Fact]
 		public void ContractorTestsWithoutSplitsPairContractorNotOwnerSamples()
 		{
 			using (DescriptiveStats stats = Open())
