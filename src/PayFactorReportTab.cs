@@ -139,8 +139,14 @@ namespace PRIBELIO
             // Setting the index raises SelectedIndexChanged, which builds the report. All fields
             // must therefore be assigned before this line. sampleType is 1-based and the list is
             // 0-based.
-            comboBox1.SelectedIndex = sampleType - 1;
-            newLoad.Close();
+            try
+            {
+                comboBox1.SelectedIndex = sampleType - 1;
+            }
+            finally
+            {
+                newLoad.Close();
+            }
 		}
         /// <summary>
         /// Builds one report tab per contract. For each linked project, each lot and each
@@ -657,7 +663,7 @@ namespace PRIBELIO
                                                             contractError = true;
                                                             contractErrors = contractErrors + "\t - WARNING not enough samples for Contract Number:" + contractsAdded.Rows[a]["Contract Number"] + ", Project: " + projectsAdded.Rows[b]["Project Name"] + " (" + projectsAdded.Rows[b]["Project Number"] + "), Item Number: " + new ItemClass().getNumber(itemID) + ", Characteristic: " + charsAdded.Rows[i]["Name"] + "\n";
                                                         }
-                                                        if (isDetailed)
+                                                        if (isDetailed && dataResults.Count > 0)
                                                         {
                                                             for (int g = 0; g < dataResults.Count; g++)
                                                             {
@@ -728,7 +734,7 @@ namespace PRIBELIO
                                                             contractError = true;
                                                             contractErrors = contractErrors + "\t - WARNING not enough samples for Contract Number:" + contractsAdded.Rows[a]["Contract Number"] + ", Project: " + projectsAdded.Rows[b]["Project Name"] + " (" + projectsAdded.Rows[b]["Project Number"] + "), Item Number: " + new ItemClass().getNumber(itemID) + ", Characteristic: " + charsAdded.Rows[i]["Name"] + "\n";
                                                         }
-                                                        if (isDetailed)
+                                                        if (isDetailed && dataResults.Count > 0)
                                                         {
                                                             for (int g = 0; g < dataResults.Count; g++)
                                                             {
@@ -765,7 +771,7 @@ namespace PRIBELIO
                                                         rowToAdd[6 + colChanger] = Math.Round(stdev, 5).ToString();
                                                         rowToAdd[7 + colChanger] = "No PWL";
                                                         rowToAdd[8 + colChanger] = "error - no equation";
-                                                        if (isDetailed)
+                                                        if (isDetailed && dataResults.Count > 0)
                                                         {
                                                             for (int g = 0; g < dataResults.Count; g++)
                                                             {
@@ -815,7 +821,7 @@ namespace PRIBELIO
                                                     rowToAdd[5 + colChanger] = Math.Round(mean, 4).ToString();
                                                     rowToAdd[6 + colChanger] = Math.Round(stdev, 5).ToString();
                                                     rowToAdd[7 + colChanger] = Math.Round(PWL_Total, 5);
-                                                    if (isDetailed)
+                                                    if (isDetailed && dataResults.Count > 0)
                                                     {
                                                         for (int g = 0; g < dataResults.Count; g++)
                                                         {
@@ -1513,13 +1519,13 @@ namespace PRIBELIO
         }
 
         /// <summary>
-        /// Removes every contract's tab before rebuilding.
+        /// Removes and disposes every contract's tab before rebuilding.
         /// </summary>
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (tabControl1.TabCount > 0)
+            while (tabControl1.TabCount > 0)
             {
-                tabControl1.TabPages.Clear();
+                tabControl1.TabPages[0].Dispose();
             }
             this.getSamples(comboBox1.SelectedIndex + 1);
         }

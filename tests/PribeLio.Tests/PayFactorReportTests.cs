@@ -170,6 +170,21 @@ namespace PribeLio.Tests
 		}
 
 		[Fact]
+		public void DetailedProjectedPayFactorsOfTypedFiguresShowEveryCharacteristic()
+		{
+			Open();
+			PayFactorReportTab tab = null;
+			ClosingErrors(() => tab = new PayFactorReportTab(1, new ContractClass().SelectByContractID(new object[] { 1 }), new ProjectClass().Select(1), 1,
+				new CharacteristicClass().SelectCharAdded(1), 1, 0, 0, 0, 1, true, true, new[] { 5, 5 }, new[] { 95.3, 4.32 }, new[] { 1.762101, 0.334664 }));
+			using (tab)
+			{
+				DataTable t = Rows(tab);
+				Assert.Equal(96.81041, double.Parse(Find(t, 0, "Characteristic", "Density")["PWL"].ToString()), 3);
+				Assert.Equal(92.04878, double.Parse(Find(t, 0, "Characteristic", "Thickness")["Pay Factor"].ToString()), 3);
+			}
+		}
+
+		[Fact]
 		public void ProjectedPayFactorsOfTheProjectsLotsPoolEveryLotAndSkipACharacteristicWithoutLots()
 		{
 			using (Form1 form = MainWindow())
@@ -286,8 +301,10 @@ namespace PribeLio.Tests
 			using (PayFactorReportTab tab = Run(1, 0, 0))
 			{
 				Assert.Equal(2, Tabs(tab).TabCount);
+				TabPage[] old = Tabs(tab).TabPages.Cast<TabPage>().ToArray();
 				ClosingErrors(() => tab.Controls.OfType<ComboBox>().Single().SelectedIndex = 1);
 				Assert.Equal(new[] { "C-100 - HMA-1", "C-200 - HMA-1" }, Tabs(tab).TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+				Assert.All(old, p => Assert.True(p.IsDisposed));
 			}
 		}
 	}
