@@ -255,9 +255,11 @@ namespace PRIBELIO  {
 			if (!retry) {
 
 				StreamWriter sw = new StreamWriter(fileName);
-				// The title line only has detailed and summary forms. It ignores isRisk, even
-				// though the file name says "Projected".
-				if (showDetail) {
+				// The title line follows the file name: "Projected" overrides detailed and summary.
+				if (isRisk) {
+					sw.WriteLine("Projected Pay Factor Report");
+				}
+				else if (showDetail) {
 					sw.WriteLine("Detailed Pay Factor Report");
 				}
 				else {
@@ -279,8 +281,9 @@ namespace PRIBELIO  {
 				sw.Write(sw.NewLine);
 			
 				// When the grid allows user row adds, Rows.Count includes the new-row placeholder,
-				// which is exported as a row of empty cells.
+				// which is skipped.
 				for (int i=0; i<dataGridView1.Rows.Count; i++) {
+					if (dataGridView1.Rows[i].IsNewRow) continue;
 					for (int j=0; j<dataGridView1.Columns.Count; j++) {
 
 						// The ="value" form makes a spreadsheet keep the text as it is, for
@@ -370,7 +373,10 @@ namespace PRIBELIO  {
 				if (!retry) {
 
 					StreamWriter sw = new StreamWriter(saveFileDialog1.FileName);
-					if (showDetail) {
+					if (isRisk) {
+						sw.WriteLine("Projected Pay Factor Report");
+					}
+					else if (showDetail) {
 						sw.WriteLine("Detailed Pay Factor Report");
 					}
 					else {
@@ -392,6 +398,7 @@ namespace PRIBELIO  {
 					sw.Write(sw.NewLine);
 			
 					for (int i=0; i<dataGridView1.Rows.Count; i++) {
+						if (dataGridView1.Rows[i].IsNewRow) continue;
 						for (int j=0; j<dataGridView1.Columns.Count; j++) {
 							sw.Write(dataGridView1.Rows[i].Cells[j].Value+",");
 						}

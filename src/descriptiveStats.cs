@@ -1905,10 +1905,10 @@ namespace PRIBELIO
 		private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// generateReport only appends pages and depends on the grid being page 0, so all three
-			// tab sets are emptied before it runs.
-			detailedStatsTab.TabPages.Clear();
-			summaryStatsTab.TabPages.Clear();
-			correlatedTab.TabPages.Clear();
+			// tab sets are emptied, their pages disposed, before it runs.
+			foreach(TabControl tabs in new TabControl[] { detailedStatsTab, summaryStatsTab, correlatedTab })
+				while(tabs.TabCount > 0)
+					tabs.TabPages[0].Dispose();
 			generateReport();
 			// The summary page in front gives its totals, whichever page of the report is shown.
 			if(summaryStatsTab.SelectedTab != null)
