@@ -170,8 +170,8 @@ namespace PRIBELIO
 			{
 				setSelectCommand("SELECT [Lot Number] FROM Lot WHERE LotID=?", lotID);
 				// ExecuteScalar, unlike Fill, does not open the connection, so Form1.connection
-				// must already be open.
-				return adapter.SelectCommand.ExecuteScalar().ToString();
+				// must already be open. A lot ID with no row gives an empty number.
+				return Convert.ToString(adapter.SelectCommand.ExecuteScalar());
 			}
 			else
 			{
@@ -191,9 +191,8 @@ namespace PRIBELIO
 		{
 			if (projectID != null && itemID != null && characteristicID != null)
 			{
-				// lotNumber must be non-null here, since ToString is called on it.
 				setSelectCommand("SELECT LotID FROM Lot WHERE ([Lot Number]=?) AND (ProjectID=?) AND (ItemID=?) AND (CharacteristicID=?)",
-					lotNumber.ToString(), projectID, itemID, characteristicID);
+					Convert.ToString(lotNumber), projectID, itemID, characteristicID);
 				return adapter.SelectCommand.ExecuteScalar();
 			}
 			else
@@ -250,8 +249,8 @@ namespace PRIBELIO
 		public object Insert(object projectID, object itemID, object characteristicID, object lotNumber)
 		{
 			//check to see if that Lot number already exists
-			setSelectCommand("SELECT LotID FROM Lot WHERE [Lot Number]=? AND ProjectID=? AND ItemID=? AND CharacteristicID=?",
-				lotNumber.ToString(), projectID, itemID, characteristicID);
+			setSelectCommand("SELECT LotID FROM Lot WHERE ([Lot Number]=? OR ([Lot Number] IS NULL AND ? IS NULL)) AND ProjectID=? AND ItemID=? AND CharacteristicID=?",
+				Convert.ToString(lotNumber), getVal(lotNumber), projectID, itemID, characteristicID);
 			
 			// A row already matching all four values is updated and its ID returned, so the same
 			// combination never gets a second row.

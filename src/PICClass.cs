@@ -324,8 +324,7 @@ namespace PRIBELIO
             command.Parameters.Add("@Max", OleDbType.Double).Value = this.getVal(max);
             command.Parameters.Add("@Min", OleDbType.Double).Value = this.getVal(min);
             command.Parameters.Add("@Target", OleDbType.Double).Value = this.getVal(target);
-            // An insert error is only shown in a message box; the method then still runs the
-            // identity query and returns its result.
+            // An insert error is shown in a message box, and the method then returns null.
             try
             {
                 command.ExecuteNonQuery();
@@ -333,6 +332,7 @@ namespace PRIBELIO
             catch (Exception exception)
             {
                 MessageBox.Show(exception.ToString());
+                return null;
             }
             // Reuses the insert's command and connection so @@IDENTITY refers to that insert.
             command.CommandText = "SELECT @@IDENTITY";

@@ -128,8 +128,8 @@ namespace PRIBELIO
 			{
 				adapter.SelectCommand.CommandText="SELECT States.[State Name] FROM (States INNER JOIN Project ON States.StateID = Project.StateID) WHERE Project.ProjectID=?";
 				setParams(projectID);
-				// ExecuteScalar returns null when no row matches, and ToString then throws.
-				return adapter.SelectCommand.ExecuteScalar().ToString();
+				// ExecuteScalar returns null when no row matches, which gives an empty name.
+				return Convert.ToString(adapter.SelectCommand.ExecuteScalar());
 			}
 			return "";
 		}
@@ -166,7 +166,7 @@ namespace PRIBELIO
 			{
 				adapter.SelectCommand.CommandText="SELECT [Project Number] FROM Project WHERE ProjectID=?";
 				setParams(projectID);
-				return adapter.SelectCommand.ExecuteScalar().ToString();
+				return Convert.ToString(adapter.SelectCommand.ExecuteScalar());
 			}
 			return "";
 		}
@@ -177,7 +177,7 @@ namespace PRIBELIO
 			{
 				adapter.SelectCommand.CommandText="SELECT [Project Name] FROM Project WHERE ProjectID=?";
 				setParams(projectID);
-				return adapter.SelectCommand.ExecuteScalar().ToString();
+				return Convert.ToString(adapter.SelectCommand.ExecuteScalar());
 			}
 			return "";
 		}
@@ -208,8 +208,8 @@ namespace PRIBELIO
 		/// </summary>
 		public object Insert(object name, object number, object stateID)
 		{
-			adapter.SelectCommand.CommandText="SELECT ProjectID FROM Project WHERE [Project Name]=? AND [Project Number]=? AND StateID=?";
-			setParams(Convert.ToString(name), Convert.ToString(number), stateID);
+			adapter.SelectCommand.CommandText="SELECT ProjectID FROM Project WHERE [Project Name]=? AND ([Project Number]=? OR ([Project Number] IS NULL AND ? IS NULL)) AND StateID=?";
+			setParams(Convert.ToString(name), Convert.ToString(number), getVal(number), stateID);
 			object projectID = adapter.SelectCommand.ExecuteScalar();
 			if(projectID!=null)
 				return Update(projectID,name,number,stateID);
@@ -240,8 +240,8 @@ namespace PRIBELIO
 
 		public object getProjectID(object projectName, object projectNumber)
 		{
-			adapter.SelectCommand.CommandText="SELECT ProjectID FROM Project WHERE [Project Name]=? AND [Project Number]=?";
-			setParams(Convert.ToString(projectName), Convert.ToString(projectNumber));
+			adapter.SelectCommand.CommandText="SELECT ProjectID FROM Project WHERE [Project Name]=? AND ([Project Number]=? OR ([Project Number] IS NULL AND ? IS NULL))";
+			setParams(Convert.ToString(projectName), Convert.ToString(projectNumber), getVal(projectNumber));
 			return adapter.SelectCommand.ExecuteScalar();
 		}
 

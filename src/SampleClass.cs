@@ -44,7 +44,7 @@ namespace PRIBELIO
         }
         private object EscapeText(object textToEscape)
         {
-            textToEscape = textToEscape.ToString().Replace("\"", "\"\"");
+            textToEscape = Convert.ToString(textToEscape).Replace("\"", "\"\"");
             return textToEscape;
         }
 
@@ -98,8 +98,7 @@ namespace PRIBELIO
         public DataTable SelectByLotID(object lotID, int outputType)
         {
             DataTable table = getTable();
-            // Blank lots or negative types leave the command text unchanged, so Fill reruns
-            // whatever query this adapter last held.
+            // Blank lots or negative types return the empty table without querying.
             if (lotID != null && lotID.ToString().Trim().Length > 0 && outputType >= 0)
             {
                 if (outputType == 0)
@@ -131,8 +130,8 @@ namespace PRIBELIO
                 }
                 // Appended after every branch so all types return rows ordered by sample number.
                 adapter.SelectCommand.CommandText += " ORDER BY [Sample Number]";
+                adapter.Fill(table);
             }
-             adapter.Fill(table);
             return table;
         }
         public DataTable SelectByLotID(DataTable lots, int outputType)
@@ -203,7 +202,9 @@ namespace PRIBELIO
                     OleDbCommand command = adapter.SelectCommand;
                     command.CommandText += Convert.ToInt64(lots.Rows[i]["LotID"]);
                 }
-                // An empty lot table leaves no WHERE clause, so every sample is returned.
+                // With an empty lot table no sample matches.
+                if (lots.Rows.Count == 0)
+                    adapter.SelectCommand.CommandText += "WHERE 1=0";
                 adapter.Fill(table);
             }
             return table;
@@ -277,9 +278,8 @@ namespace PRIBELIO
             }
             else
             {
-                // Without a lot there is no lookup; the empty command replaces the shared
-                // SelectCommand and has no connection, so the ExecuteScalar below fails.
-                adapter.SelectCommand = new OleDbCommand("");
+                // Without a lot the lookup finds no sample, and the sample is inserted with no lot.
+                adapter.SelectCommand.CommandText = "SELECT SampleID FROM Sample WHERE 1=0";
             }
             
                  Object sampleID = adapter.SelectCommand.ExecuteScalar();

@@ -168,7 +168,7 @@ namespace PRIBELIO
             // name.ToString() throws if name is null, so Insert requires a non-null name even
             // though getVal below would map it to DBNull.
             adapter.SelectCommand.Parameters.AddWithValue("@Name", name.ToString());
-            adapter.SelectCommand.Parameters.AddWithValue("@StateID", stateID);
+            adapter.SelectCommand.Parameters.AddWithValue("@StateID", stateID ?? DBNull.Value);
             // ExecuteScalar returns null when no row matches; a matching row with a null id would
             // come back as DBNull, which is not null and would go to Update.
             object id = adapter.SelectCommand.ExecuteScalar();
