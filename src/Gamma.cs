@@ -128,7 +128,7 @@ namespace PRIBELIO {
 
             double c = x / b;
             if (c < 0)
-                return double.PositiveInfinity;
+                return 0.0;
 
             double p = 0;
             if (c == 0.0) {

@@ -108,7 +108,8 @@ namespace PRIBELIO
             int size = range1 + 1;
             double[] _x = new double[size];
             double[] _y = new double[size];
-            z = new string[size];
+            // The tooltip reads z at round(x * 100), so z covers every x of the four segments up to 100.
+            z = new string[100 * 100 + 1];
             for (int j = 0; j < size; j++)
             {
                 _x[j] = j;

@@ -31,6 +31,7 @@ namespace PribeLio.Tests
 			Assert.Equal(Math.Exp(-1), Gamma.ProbabilityDensityFunction(1, 2, 1), 9);
 			// No mass at or below zero for shape above 1.
 			Assert.Equal(0.0, Gamma.ProbabilityDensityFunction(0, 2, 1));
+			Assert.Equal(0.0, Gamma.ProbabilityDensityFunction(-1, 2, 1));
 		}
 
 		[Fact]
