@@ -100,8 +100,9 @@ namespace PRIBELIO
                     }
                     double num17 = (num13 - num14) * (num13 + num14);
                     num2 = Math.Exp(-num14 * num14) * Math.Exp(-num17) * num2;
-                    // When the product overflows to infinity the result is forced to 0.0.
-                    if (double.IsInfinity(num2))
+                    // When the product or the split of |x| overflows to infinity (|x| infinite or
+                    // near it, where the split gives NaN) the result is forced to 0.0.
+                    if (double.IsInfinity(num2) || double.IsInfinity(num14))
                     {
                         num2 = 0.0;
                     }

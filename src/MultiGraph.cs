@@ -645,9 +645,9 @@ namespace PRIBELIO
 				}
 				string strExt = fileName.Substring(ext);
 				ImageFormat imgFormat = null;
-				// Matching is case-sensitive; an extension such as "PNG" reaches default and
-				// nothing is written.
-				switch (strExt) // determine file type by extension
+				// Matching ignores case, so "PNG" saves as "png"; an unknown extension reaches
+				// default and nothing is written.
+				switch (strExt.ToLower()) // determine file type by extension
 				{
 					case "emf":
 						imgFormat = ImageFormat.Emf;
@@ -669,6 +669,7 @@ namespace PRIBELIO
 						imgFormat = ImageFormat.Png;
 						break;
 					default:
+						saveFileDialog.Dispose();
 						return;
 				}
 				// Only reached when a known extension was saved.
@@ -824,6 +825,7 @@ namespace PRIBELIO
 			}
 			ShowData dataForm = new ShowData(array);
 			dataForm.ShowDialog();
+			dataForm.Dispose();
 		}
 
 		private void timer1_Tick(object sender, System.EventArgs e)

@@ -265,9 +265,9 @@ namespace PRIBELIO
 				addDataAverageLine(total_mean, 0, data.Count - 1);
 				label2.Text = "Process Control Chart for: " + name;
 
-				// The limit lines run from 0 to data.Count - 1. For one point that span is 0, so
-				// all 100 X values sit at 0.
-				userInput(name_type,  0, data.Count - 1, UCL, LCL, Target, false);
+				// The limit lines run from 0 to data.Count - 1. For one point that span would be 0,
+				// so it is widened to -1..1 as in the chart constructor above.
+				userInput(name_type,  data.Count == 1 ? -1 : 0, Math.Max(data.Count - 1, 1), UCL, LCL, Target, false);
 			}
 			else
 			{
@@ -1185,9 +1185,9 @@ namespace PRIBELIO
 
 				System.Drawing.Imaging.ImageFormat format = null;
 
-				// The match is case-sensitive. Any other extension returns without saving and
-				// without storing the filter index.
-				switch (extension)
+				// The match ignores case. Any other extension returns without saving and without
+				// storing the filter index.
+				switch (extension.ToLower())
 				{
 					case "emf":
 						format = ImageFormat.Emf;
@@ -1209,6 +1209,7 @@ namespace PRIBELIO
 						format = ImageFormat.Png;
 						break;
 					default :
+						saveFileDialog.Dispose();
 						return;
 				}
 
@@ -1314,7 +1315,9 @@ namespace PRIBELIO
 				
 			}
 
-			(new ShowData(dataArray)).ShowDialog();
+			ShowData dataForm = new ShowData(dataArray);
+			dataForm.ShowDialog();
+			dataForm.Dispose();
 			
 		}
 		private void menuItem5_Click(object sender, System.EventArgs e)
