@@ -108,7 +108,8 @@ namespace PRIBELIO
             int size = range1 + 1;
             double[] _x = new double[size];
             double[] _y = new double[size];
-            z = new string[size];
+            // The tooltip reads z at round(x * 100), so z covers every x of the four segments up to 100.
+            z = new string[100 * 100 + 1];
             for (int j = 0; j < size; j++)
             {
                 _x[j] = j;
@@ -644,9 +645,9 @@ namespace PRIBELIO
 				}
 				string strExt = fileName.Substring(ext);
 				ImageFormat imgFormat = null;
-				// Matching is case-sensitive; an extension such as "PNG" reaches default and
-				// nothing is written.
-				switch (strExt) // determine file type by extension
+				// Matching ignores case, so "PNG" saves as "png"; an unknown extension reaches
+				// default and nothing is written.
+				switch (strExt.ToLower()) // determine file type by extension
 				{
 					case "emf":
 						imgFormat = ImageFormat.Emf;
@@ -668,6 +669,7 @@ namespace PRIBELIO
 						imgFormat = ImageFormat.Png;
 						break;
 					default:
+						saveFileDialog.Dispose();
 						return;
 				}
 				// Only reached when a known extension was saved.
@@ -823,6 +825,7 @@ namespace PRIBELIO
 			}
 			ShowData dataForm = new ShowData(array);
 			dataForm.ShowDialog();
+			dataForm.Dispose();
 		}
 
 		private void timer1_Tick(object sender, System.EventArgs e)
