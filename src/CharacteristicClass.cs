@@ -43,6 +43,7 @@ namespace PRIBELIO
                 // false here means user order; setOrderByName writes true, so the two setters must
                 // stay opposite.
                 key.SetValue("Char Order", false);
+                key.Close();
             }
             this.orderBy = " ORDER BY [User Order]";
         }
@@ -53,6 +54,7 @@ namespace PRIBELIO
             if (key != null)
             {
                 key.SetValue("Char Order", true);
+                key.Close();
             }
             this.orderBy = " ORDER BY Name";
         }
@@ -185,7 +187,7 @@ namespace PRIBELIO
             // Rows filled by the adapter add columns that match the result set's names; the column
             // defined here is only kept if its name matches.
             DataTable table = new DataTable("Characteristic");
-            table.Columns.Add("CharacterisitcID", typeof(int));
+            table.Columns.Add("CharacteristicID", typeof(int));
             table.Columns.Add("Name", typeof(string));
             table.Columns.Add("StateID", typeof(int));
             table.Columns.Add("Equation Type", typeof(int));
@@ -201,9 +203,9 @@ namespace PRIBELIO
             if (charID != null)
             {
                 this.setSelect("SELECT [Equation Type] FROM Characteristic WHERE CharacteristicID=?", charID);
-                // ExecuteScalar returns null when no row matches, and ToString then throws; a NULL
-                // value gives an empty string.
-                return this.adapter.SelectCommand.ExecuteScalar().ToString();
+                // ExecuteScalar returns null when no row matches and DBNull for a NULL value; both
+                // give an empty string.
+                return Convert.ToString(this.adapter.SelectCommand.ExecuteScalar());
             }
             return "";
         }
@@ -213,7 +215,7 @@ namespace PRIBELIO
             if (charID != null)
             {
                 this.setSelect("SELECT Name FROM Characteristic WHERE CharacteristicID=?", charID);
-                return this.adapter.SelectCommand.ExecuteScalar().ToString();
+                return Convert.ToString(this.adapter.SelectCommand.ExecuteScalar());
             }
             return "";
         }

@@ -94,7 +94,7 @@ namespace PRIBELIO
 		public DataTable Select(object itemID, DataTable charIDs)
 		{
 			DataTable dt = getTable();
-			if(itemID!=null && charIDs!=null)
+			if(itemID!=null && charIDs!=null && charIDs.Rows.Count>0)
 			{
 				adapter.SelectCommand.CommandText = "SELECT * FROM ItemChar ";
 				adapter.SelectCommand.Parameters.Clear();
@@ -176,7 +176,7 @@ namespace PRIBELIO
 				adapter.SelectCommand.Parameters.Add("@ItemID",OleDbType.Integer).Value = itemID;
 				adapter.SelectCommand.Parameters.Add("@CharacteristicID",OleDbType.Integer).Value = charID;
 				object  result = adapter.SelectCommand.ExecuteScalar();
-				if(result.ToString().Length>0)
+				if(result!=null && result.ToString().Length>0)
 					return result.ToString();
 			}
 			return "0";
@@ -279,7 +279,7 @@ namespace PRIBELIO
 			sb.Append("Composite=@Composite Where CharacteristicID=@CharacteristicID AND ItemID=@ItemID");
 			
 			OleDbCommand updateCommand = new OleDbCommand(sb.ToString(),Form1.connection);
-			updateCommand.Parameters.Add("@Composite",OleDbType.Double).Value = getVal(composite);
+			updateCommand.Parameters.Add("@Composite",OleDbType.Boolean).Value = getVal(composite);
 			updateCommand.Parameters.Add("@CharacteristicID",OleDbType.Integer).Value = characteristicID;
 			updateCommand.Parameters.Add("@ItemID",OleDbType.Integer).Value = itemID;
 

@@ -151,7 +151,7 @@ namespace PRIBELIO
 			dt.Columns.Add("Max PF",typeof(double));
 			dt.Columns.Add("Min PF",typeof(double));
 			dt.Columns.Add("Composite Type",typeof(int));
-			dt.Columns.Add("Shape Factor",typeof(double));
+			dt.Columns.Add("ShapeFactor",typeof(double));
 			dt.Columns.Add("C",typeof(double));
 			dt.Columns.Add("units",typeof(string));
 			dt.Columns.Add("D",typeof(double));
@@ -159,7 +159,7 @@ namespace PRIBELIO
 			dt.Columns.Add("INF",typeof(double));
 			dt.Columns.Add("INTINT",typeof(double));
 			dt.Columns.Add("B",typeof(double));
-			dt.Columns.Add("Equation Type",typeof(short));
+			dt.Columns.Add("EquationType",typeof(short));
 			dt.Columns.Add("MultiEqID", typeof(int));
 			dt.Columns.Add("SimpleA", typeof(double));
 			dt.Columns.Add("SimpleB", typeof(double));
@@ -177,7 +177,7 @@ namespace PRIBELIO
 				adapter.SelectCommand.CommandText = "SELECT [Item Number] FROM Item WHERE ItemID=@ItemID";
 				adapter.SelectCommand.Parameters.Clear();
 				adapter.SelectCommand.Parameters.Add("@ItemID",OleDbType.Integer).Value = itemID;
-				return adapter.SelectCommand.ExecuteScalar().ToString();
+				return Convert.ToString(adapter.SelectCommand.ExecuteScalar());
 			}
 			return "";
 		}
@@ -193,7 +193,7 @@ namespace PRIBELIO
 				adapter.SelectCommand.Parameters.Clear();
 				adapter.SelectCommand.Parameters.Add("@ItemID",OleDbType.Integer).Value = itemID;
 				object  result = adapter.SelectCommand.ExecuteScalar();
-				if(result.ToString().Length>0)
+				if(result!=null && result.ToString().Length>0)
 					return result.ToString();
 			}
 			return "0";

@@ -72,13 +72,13 @@ namespace PRIBELIO
 		}
 
 		/// <summary>
-		/// Returns all range rows for one MultipleID. A null ID throws on ToString, while an empty
-		/// or blank ID returns an empty table.
+		/// Returns all range rows for one MultipleID. A null, empty or blank ID returns an empty
+		/// table.
 		/// </summary>
 		public DataTable SelectByMultiID(object multiID)
 		{
 			DataTable table = getTable();
-			if(multiID.ToString().Trim().Length > 0)
+			if(multiID != null && multiID.ToString().Trim().Length > 0)
 			{
 				adapter.SelectCommand.Parameters.Clear();
 				adapter.SelectCommand.CommandText = 
@@ -96,7 +96,7 @@ namespace PRIBELIO
 		public DataTable SelectByMultiIDRange(object multiID, object count)
 		{
 			DataTable table = getTable();
-			if(multiID.ToString().Trim().Length > 0)
+			if(multiID != null && multiID.ToString().Trim().Length > 0)
 			{
 				adapter.SelectCommand.Parameters.Clear();
 				adapter.SelectCommand.CommandText = "SELECT * FROM [Multiple Pay Equation Data] WHERE MultipleID=@MultipleID" 
@@ -320,7 +320,7 @@ namespace PRIBELIO
 			// The key is added last because its placeholder is last, in the WHERE clause.
 			cmd.Parameters.Add("@MultipleDataID", System.Data.OleDb.OleDbType.Integer).Value = getVal(multipleDataID);
 			cmd.ExecuteNonQuery();
-			return multipleID;
+			return multipleDataID;
 			
 		}
 	}

@@ -48,9 +48,9 @@ namespace PRIBELIO
         public DataTable SelectByMultiID(object multiID)
         {
             DataTable dt = getTable();
-            // An empty or whitespace-only id returns an empty table with columns, without
+            // A null, empty or whitespace-only id returns an empty table with columns, without
             // querying.
-            if (multiID.ToString().Trim().Length > 0)
+            if (multiID != null && multiID.ToString().Trim().Length > 0)
             {
                 adapter.SelectCommand.Parameters.Clear();
                 adapter.SelectCommand.CommandText = "SELECT * FROM [Multiple Pay Equation] WHERE MultipleID=@MultipleID";
