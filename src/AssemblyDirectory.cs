@@ -27,9 +27,19 @@ namespace PRIBELIO
 
 		public AssemblyDirectory()
 		{
-			// CreateSubKey opens the key, creating it if missing, so the settings below can always
-			// be read or written.
-			RegistryKey appkey = Registry.LocalMachine.CreateSubKey("Software\\PRIBELIO\\");
+			// CreateSubKey opens the key, creating it if missing, so the settings below can be read
+			// or written. A user without administrative rights may not create or write it (Windows
+			// throws UnauthorizedAccessException, Mono SecurityException): the settings are then
+			// only read, and with no key the defaults below hold.
+			RegistryKey appkey;
+			try
+			{
+				appkey = Registry.LocalMachine.CreateSubKey("Software\\PRIBELIO\\");
+			}
+			catch(Exception)
+			{
+				appkey = Registry.LocalMachine.OpenSubKey("Software\\PRIBELIO\\");
+			}
 			if(appkey != null)
 			{
 				object pathObj = appkey.GetValue("Database Location");
@@ -67,9 +77,10 @@ namespace PRIBELIO
 					normalityCheck = bool.Parse(normalityObj.ToString());
 				if(orderObj != null)
 					orderCharsByName = bool.Parse(orderObj.ToString());
+				appkey.Close();
 			}
-			// Only an empty string triggers this fallback here.
-			if(directory == "") 
+			// An empty stored path, or no key to read, triggers this fallback here.
+			if(directory == null || directory == "") 
 			{
 				directory = Assembly.GetExecutingAssembly().Location + "Database Files\\Database.mdb";					
 				int i = directory.IndexOf("PribeLio.exe");					
@@ -93,6 +104,7 @@ namespace PRIBELIO
 				// classic.
 				RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\ThemeManager");
 				object val = key.GetValue("ThemeActive");			
+				key.Close();
 				if(int.Parse(val.ToString()) == 0)
 					return true;				
 			} 
@@ -115,12 +127,13 @@ namespace PRIBELIO
 		}
 
 		/// <summary>
-		/// Falls back to 0.05 when no value is stored.
+		/// Falls back to 0.05 when no value is stored. The stored string is written with a point
+		/// ("0.05"), so it is read in the invariant culture.
 		/// </summary>
 		public double getAlpha()
 		{
 			if(alpha != null)
-				return double.Parse(alpha.ToString());
+				return Convert.ToDouble(alpha, System.Globalization.CultureInfo.InvariantCulture);
 			return 0.05;
 		}
 
@@ -164,14 +177,23 @@ namespace PRIBELIO
 					directory = Assembly.GetExecutingAssembly().Location + "Database Files\\Database.mdb";					
 					int i = directory.IndexOf("PribeLio.exe");					
 					directory = directory.Remove(i, 12);				
-					// Save Database to Registry
-					RegistryKey appkey = Registry.LocalMachine.CreateSubKey("Software\\PRIBELIO\\");
+					// Save Database to Registry; without administrative rights it can't be saved,
+					// and only this test opens the default database.
+					RegistryKey appkey = null;
+					try
+					{
+						appkey = Registry.LocalMachine.CreateSubKey("Software\\PRIBELIO\\");
+					}
+					catch(Exception)
+					{
+					}
 					
 					if(appkey != null) 
 					{
 						appkey.SetValue("Use default", true);
 						appkey.SetValue("Database Location", directory);
 						appkey.SetValue("Alpha", "0.05");
+						appkey.Close();
 					}
 													
 					oleDbConnection1.ConnectionString = 

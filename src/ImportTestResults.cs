@@ -932,6 +932,14 @@ namespace PRIBELIO
 			Application.DoEvents();
             int index = 0; //this is used for the finalSave() process of the readLine() function.
 			string loc = textBox1.Text;
+			if(!File.Exists(loc) || new FileInfo(loc).Extension.ToUpper().Trim() != ".CSV")
+			{
+				// Nothing is read, so the dialog stays open rather than closing with OK.
+				this.Cursor = System.Windows.Forms.Cursors.Default;
+				System.Windows.Forms.MessageBox.Show("Please choose an existing CSV file to import.", "Error reading file", 
+					System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+				this.DialogResult = System.Windows.Forms.DialogResult.None;
+			}
 			if(File.Exists(loc))
 			{
 				FileInfo fi = new FileInfo(loc);
@@ -1019,7 +1027,7 @@ namespace PRIBELIO
 				}
 			}
 			// button2 has DialogResult OK, so the form closes after this handler whether or not
-			// the import succeeded.
+			// the rows were imported, unless no CSV file could be read (see above).
 			this.Enabled = true;
 		}
 	}

@@ -209,7 +209,10 @@ namespace PRIBELIO
 		private void treeView1_DoubleClick(object sender, System.EventArgs e)
 		{
 			// Depth 0 is a state and depth 1 a contract, so double-clicking either starts a new
-			// project; deeper nodes carry a project ID in Tag.
+			// project; deeper nodes carry a project ID in Tag. With no node selected (an empty
+			// tree) there is nothing to open.
+			if(treeView1.SelectedNode == null)
+				return;
 			if(treeView1.SelectedNode.Parent == null||treeView1.SelectedNode.Parent.Parent == null)
 				parent.newProject();
 			else
@@ -354,8 +357,10 @@ namespace PRIBELIO
 					}
 				}
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				MessageBox.Show("The Navigation Tree could not be loaded completely:\n\n" + ex.Message, "Error loading the Navigation Tree",
+					MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			this.Enabled = true;
 			ld.Close();

@@ -84,7 +84,7 @@ namespace PRIBELIO
 			return savedAnalysisTable;
 		}
 
-		/// Retrieves the analyses linked to reports other than a particular SavedReport.
+		/// Retrieves the saved analyses that a particular SavedReport does not contain.
 		public DataTable SelectAnalysesNotAdded(object reportID)
 		{
 			SavedAnalysis savedAnalysis = new SavedAnalysis();
@@ -92,7 +92,7 @@ namespace PRIBELIO
 			DataTable savedAnalysisTable = savedAnalysis.getAnalysisTable();
 			if(reportID != null)
 			{
-				adapter.SelectCommand.CommandText = "SELECT * FROM ReportAnalysis WHERE ReportID<>@ReportID";
+				adapter.SelectCommand.CommandText = "SELECT AnalysisID FROM SavedAnalyses WHERE AnalysisID NOT IN (SELECT AnalysisID FROM ReportAnalysis WHERE ReportID=@ReportID)";
 				adapter.SelectCommand.Parameters.Clear();
 				adapter.SelectCommand.Parameters.Add("@ReportID", OleDbType.Integer).Value = reportID;
 				adapter.Fill(reportAnalysesTable);

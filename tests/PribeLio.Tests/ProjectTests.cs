@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1Chart;
@@ -136,6 +137,35 @@ namespace PribeLio.Tests
 				Assert.Equal("A", project.Nodes[0].Text);
 				Assert.Equal(new[] { "Voids", "Density" }, new[] { project.Nodes[0].Nodes[0].Text, project.Nodes[0].Nodes[1].Text });
 				Assert.Equal(projectID, project.Nodes[0].Nodes[1].Tag);
+			}
+		}
+
+		[Fact]
+		public void NavigationTreeTellsWhyItIsEmptyAndADoubleClickOnNothingOpensNothing()
+		{
+			MakeState();
+			using (Form1 form = new Form1())
+			using (NavigationTree tree = new NavigationTree(form))
+			using (Timer closer = new Timer { Interval = 50 })
+			{
+				// The database is gone, so the first query fails.
+				Form1.connection.Close();
+				Form1.connection.ConnectionString = "Data Source=\"" + TestDb.DefaultPath + ".gone\"";
+				bool told = false;
+				closer.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+						if (f.Text == "Error loading the Navigation Tree")
+						{
+							told = true;
+							f.Close();
+						}
+				};
+				closer.Start();
+				Call(tree, "NavigationTree_Load");
+				Assert.True(told);
+				Assert.Empty(Field<TreeView>(tree, "treeView1").Nodes);
+				Call(tree, "treeView1_DoubleClick");
 			}
 		}
 

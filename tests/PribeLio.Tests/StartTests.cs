@@ -1,7 +1,10 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using Microsoft.Win32;
 using PRIBELIO;
 using Xunit;
 
@@ -21,6 +24,23 @@ namespace PribeLio.Tests
 			Form1.connection.Close();
 			using (Form1 form = new Form1())
 				Assert.Equal(ConnectionState.Open, Form1.connection.State);
+		}
+
+		[Fact]
+		public void AlphaStoredWithAPointIsReadUnderACommaCulture()
+		{
+			TestDb.Open();
+			Registry.LocalMachine.CreateSubKey("Software\\PRIBELIO\\").SetValue("Alpha", "0.05");
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				Assert.Equal(0.05, new AssemblyDirectory().getAlpha());
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]
