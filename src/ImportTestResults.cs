@@ -166,7 +166,7 @@ namespace PRIBELIO
             // 
             // button2
             // 
-            this.button2.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.button2.DialogResult = System.Windows.Forms.DialogResult.None;
             this.button2.Location = new System.Drawing.Point(159, 377);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(75, 23);
@@ -924,6 +924,14 @@ namespace PRIBELIO
 
 		private void button2_Click(object sender, System.EventArgs e)
 		{
+			// Without an existing CSV file nothing is read: the dialog says so and stays open.
+			if(!File.Exists(textBox1.Text) || new FileInfo(textBox1.Text).Extension.ToUpper().Trim() != ".CSV")
+			{
+				System.Windows.Forms.MessageBox.Show("Please choose an existing CSV file to import.", "Error reading file", 
+					System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+				return;
+			}
+			this.DialogResult = System.Windows.Forms.DialogResult.OK;
 			int totalChars = 0;
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			label6.Text = "File saving, please wait...";
@@ -932,14 +940,6 @@ namespace PRIBELIO
 			Application.DoEvents();
             int index = 0; //this is used for the finalSave() process of the readLine() function.
 			string loc = textBox1.Text;
-			if(!File.Exists(loc) || new FileInfo(loc).Extension.ToUpper().Trim() != ".CSV")
-			{
-				// Nothing is read, so the dialog stays open rather than closing with OK.
-				this.Cursor = System.Windows.Forms.Cursors.Default;
-				System.Windows.Forms.MessageBox.Show("Please choose an existing CSV file to import.", "Error reading file", 
-					System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-				this.DialogResult = System.Windows.Forms.DialogResult.None;
-			}
 			if(File.Exists(loc))
 			{
 				FileInfo fi = new FileInfo(loc);
@@ -1026,8 +1026,8 @@ namespace PRIBELIO
 					}
 				}
 			}
-			// button2 has DialogResult OK, so the form closes after this handler whether or not
-			// the rows were imported, unless no CSV file could be read (see above).
+			// The form closes with OK after this handler whether or not the rows were imported,
+			// unless no CSV file could be read (see above).
 			this.Enabled = true;
 		}
 	}
