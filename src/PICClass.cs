@@ -46,10 +46,10 @@ namespace PRIBELIO
                 DataTable table = this.Select(this.projectID);
                 new ProjectClass().Select(this.projectID);
                 // Holds the state items not on the project: one "AND (itemID <> ?)" per PIC row.
-                string text = "SELECT * FROM Item WHERE StateID=?";
+                string notAddedSql = "SELECT * FROM Item WHERE StateID=?";
                 // Holds the project's items: "AND ((itemID = ?) OR (itemID = ?) ...)", closed with
                 // ")" when the command is set.
-                string str = "SELECT * FROM Item WHERE StateID=?";
+                string addedSql = "SELECT * FROM Item WHERE StateID=?";
                 // Both lists start with the state id so it binds to the first "StateID=?"
                 // placeholder.
                 List<object> notAddedIDs = new List<object> { this.stateID };
@@ -58,25 +58,23 @@ namespace PRIBELIO
                 // adds its id several times; the repeated conditions do not change the result.
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
-                    object obj3 = table.Rows[i]["ItemID"];
+                    object itemID = table.Rows[i]["ItemID"];
                     if (i == 0)
                     {
-                        text = text + " AND (itemID <> ?)";
-                        string str3 = str;
-                        str = str3 + " AND ((itemID = ?)";
+                        notAddedSql = notAddedSql + " AND (itemID <> ?)";
+                        addedSql = addedSql + " AND ((itemID = ?)";
                     }
                     else
                     {
-                        text = text + " AND (itemID <> ?)";
-                        string str4 = str;
-                        str = str4 + " OR (itemID = ?)";
+                        notAddedSql = notAddedSql + " AND (itemID <> ?)";
+                        addedSql = addedSql + " OR (itemID = ?)";
                     }
-                    notAddedIDs.Add(obj3);
-                    addedIDs.Add(obj3);
+                    notAddedIDs.Add(itemID);
+                    addedIDs.Add(itemID);
                 }
-                this.setSelect(text, notAddedIDs.ToArray());
+                this.setSelect(notAddedSql, notAddedIDs.ToArray());
                 this.adapter.Fill(this.itemsNotAdded);
-                this.setSelect(str + ")", addedIDs.ToArray());
+                this.setSelect(addedSql + ")", addedIDs.ToArray());
                 // With no PIC rows the text for added items ends "StateID=?)" and would be
                 // invalid, so Fill runs only when a row exists.
                 if (table.Rows.Count > 0)
@@ -91,10 +89,10 @@ namespace PRIBELIO
         /// </summary>
         public void addItem(int index)
         {
-            object obj2 = this.itemsNotAdded.Rows[index]["ItemID"];
-            if (obj2 != null)
+            object itemID = this.itemsNotAdded.Rows[index]["ItemID"];
+            if (itemID != null)
             {
-                this.setSelect("SELECT * FROM Item Where ItemID=?", obj2);
+                this.setSelect("SELECT * FROM Item Where ItemID=?", itemID);
                 // The item is re-read from the Item table and appended to itemsAdded before it is
                 // removed from the other list.
                 this.adapter.Fill(this.itemsAdded);
@@ -107,10 +105,10 @@ namespace PRIBELIO
 
         public void removeItem(int index)
         {
-            object obj2 = this.itemsAdded.Rows[index]["ItemID"];
-            if (obj2 != null)
+            object itemID = this.itemsAdded.Rows[index]["ItemID"];
+            if (itemID != null)
             {
-                this.setSelect("SELECT * FROM Item Where ItemID=?", obj2);
+                this.setSelect("SELECT * FROM Item Where ItemID=?", itemID);
                 this.adapter.Fill(this.itemsNotAdded);
                 this.itemsAdded.Rows.RemoveAt(index);
                 this.itemsAdded.AcceptChanges();
@@ -308,8 +306,8 @@ namespace PRIBELIO
             // Project, item and characteristic together identify one PIC row; when that row exists
             // it is updated instead of a second row being inserted.
             this.setSelect("SELECT ProjectID FROM PIC WHERE ProjectID=? AND ItemID=? AND CharacteristicID=?", projectID, itemID, characteristicID);
-            object obj2 = this.adapter.SelectCommand.ExecuteScalar();
-            if (obj2 != null)
+            object existing = this.adapter.SelectCommand.ExecuteScalar();
+            if (existing != null)
             {
                 return this.Update(projectID, itemID, characteristicID, mean, deviation, max, min, target);
             }
