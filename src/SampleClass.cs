@@ -44,8 +44,7 @@ namespace PRIBELIO
         }
         private object EscapeText(object textToEscape)
         {
-            textToEscape = Convert.ToString(textToEscape).Replace("\"", "\"\"");
-            return textToEscape;
+            return Convert.ToString(textToEscape).Replace("\"", "\"\"");
         }
 
         public Object getSampleID(object sampleNumber, object lotID)
@@ -53,15 +52,12 @@ namespace PRIBELIO
 
             if (lotID != null)
             {
-                OleDbCommand command = adapter.SelectCommand;
-
                 // Sample numbers are only unique within a lot, so the lookup needs both values; a
                 // null lot returns null without querying.
-                command.CommandText = "SELECT SampleID FROM Sample Where [Sample Number]=\"" +
+                adapter.SelectCommand.CommandText = "SELECT SampleID FROM Sample Where [Sample Number]=\"" +
                 EscapeText(sampleNumber) + "\" AND LotID=" + Convert.ToInt64(lotID);
 
-                Object obj = adapter.SelectCommand.ExecuteScalar();
-                return obj;
+                return adapter.SelectCommand.ExecuteScalar();
             }
             return null;
 
@@ -149,8 +145,7 @@ namespace PRIBELIO
                     else 
                         adapter.SelectCommand.CommandText += " OR LotID=";
 
-                    OleDbCommand command = adapter.SelectCommand;
-                    command.CommandText += Convert.ToInt64(lots.Rows[i]["LotID"]);
+                    adapter.SelectCommand.CommandText += Convert.ToInt64(lots.Rows[i]["LotID"]);
                 }
                 // With an empty lot table no sample matches.
                 if (lots.Rows.Count == 0)
@@ -199,8 +194,7 @@ namespace PRIBELIO
                     else
                         adapter.SelectCommand.CommandText += " OR LotID=";
 
-                    OleDbCommand command = adapter.SelectCommand;
-                    command.CommandText += Convert.ToInt64(lots.Rows[i]["LotID"]);
+                    adapter.SelectCommand.CommandText += Convert.ToInt64(lots.Rows[i]["LotID"]);
                 }
                 // With an empty lot table no sample matches.
                 if (lots.Rows.Count == 0)
@@ -271,9 +265,7 @@ namespace PRIBELIO
 
             if (lotID != null)
             {
-                OleDbCommand command = adapter.SelectCommand;
-
-                command.CommandText = "SELECT SampleID FROM Sample WHERE [Sample Number]=\"" + 
+                adapter.SelectCommand.CommandText = "SELECT SampleID FROM Sample WHERE [Sample Number]=\"" + 
                     EscapeText(sampleNumber) + "\" AND LotID=" + Convert.ToInt64(lotID);
             }
             else

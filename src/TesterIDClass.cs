@@ -48,13 +48,11 @@ namespace PRIBELIO
         }
         public DataTable SelectDISTINCTTesterIDsWithFirstRowNull()
         {
-            OleDbCommand command = adapter.SelectCommand;
-            command.CommandText = "SELECT DISTINCT [Tester ID] FROM TesterIDs WHERE ([Tester ID] IS NOT NULL)";
+            adapter.SelectCommand.CommandText = "SELECT DISTINCT [Tester ID] FROM TesterIDs WHERE ([Tester ID] IS NOT NULL)";
             DataTable table = getTable();
             // Adds one all-null row ahead of the query results, so a bound list starts with a
             // blank choice; the Fill rows follow it.
-            Object[] objta = new object[3];
-            table.Rows.Add(objta);
+            table.Rows.Add(new object[3]);
             adapter.Fill(table);
             return table;
         }
@@ -135,8 +133,7 @@ namespace PRIBELIO
         
         private object EscapeText(object textToEscape)
         {
-            textToEscape = textToEscape.ToString().Replace("\"", "\"\"");
-            return textToEscape;
+            return textToEscape.ToString().Replace("\"", "\"\"");
         }
 
         public object Insert(object labID, object tester_ID)
