@@ -1087,12 +1087,11 @@ namespace PRIBELIO
 							string[] axes = pt.Split(',');
 							string x = axes[0];
 							string y = axes[1].Substring(3, axes[1].Length - 3);
-							object[] info = new object[2];
-							info = (object[]) chart1.ChartGroups[0].ChartData[seriesIndex].Tag;
+							object[] info = (object[]) chart1.ChartGroups[0].ChartData[seriesIndex].Tag;
 
 							// The point number is 1-based, and the lot-sample label comes from the
 							// X axis value label at the same index.
-							toolTip1.SetToolTip(this.chart1, "Data Line for \"" + info[0] + "\"" + "\nData Point #" + (int.Parse(dataIndex.ToString())+1).ToString() + " of " + chart1.ChartGroups[0].ChartData[seriesIndex].X.Length.ToString() + "\n[x] = " + x + " \n[y] = " + y + "\nLot Number - Sample Number: " + chart1.ChartArea.AxisX.ValueLabels[dataIndex].Text);
+							toolTip1.SetToolTip(this.chart1, "Data Line for \"" + info[0] + "\"" + "\nData Point #" + (dataIndex+1).ToString() + " of " + chart1.ChartGroups[0].ChartData[seriesIndex].X.Length.ToString() + "\n[x] = " + x + " \n[y] = " + y + "\nLot Number - Sample Number: " + chart1.ChartArea.AxisX.ValueLabels[dataIndex].Text);
 							// Blocks new tips until timer1 fires, after 10 ms, so mouse moves
 							// don't reset the tooltip continuously.
 							timer1.Start();
@@ -1105,10 +1104,9 @@ namespace PRIBELIO
 							pt = pt.Trim(delims);
 							string[] axes = pt.Split(',');
 							string y = axes[1].Substring(3, axes[1].Length - 3);
-							object[] info = new object[2];
-							info = (object[]) chart1.ChartGroups[0].ChartData[seriesIndex].Tag;
+							object[] info = (object[]) chart1.ChartGroups[0].ChartData[seriesIndex].Tag;
 							
-							toolTip1.SetToolTip(this.chart1, info[0] + " Line\n Y=" + y.ToString());
+							toolTip1.SetToolTip(this.chart1, info[0] + " Line\n Y=" + y);
 							timer1.Start();
 							showTip = false;
 						}
@@ -1168,7 +1166,7 @@ namespace PRIBELIO
 				string fileName = saveFileDialog.FileName;
 				// With no extension, ".emf" is appended. idxPoint is set to the old length + 1,
 				// which is just past the new dot, so the extension reads "emf".
-				int idxPoint = fileName.LastIndexOf((char)'.');
+				int idxPoint = fileName.LastIndexOf('.');
 
 				if (idxPoint < 0)
 				{
