@@ -409,7 +409,7 @@ namespace PRIBELIO
                 double h = System.Math.Sqrt(StatsSupport.EPS());
 
                 // Starts Newton's iteration at the distribution mean; a = 2, b = 3 starts at 0.4.
-                double x_0 = (double)a / (double)(a + b);
+                double x_0 = a / (a + b);
 
                 if (x_0 == 0)
                     x_0 = h;

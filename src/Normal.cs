@@ -34,8 +34,7 @@ namespace PRIBELIO
             double x_shift = (x - mu) / sigma;
 
             // Phi(z) = 0.5*erfc(-z/sqrt 2); for example z = 0 gives 0.5*erfc(0) = 0.5.
-            double val = 0.5d * ErrorFunction.erfc((-x_shift) / Math.Sqrt(2.0d));
-            return val;
+            return 0.5d * ErrorFunction.erfc((-x_shift) / Math.Sqrt(2.0d));
         }
 
         /// <summary>Cumulative Distribution Function for the Normal Dist, given a parameter x.</summary>
