@@ -58,7 +58,7 @@ namespace PRIBELIO
         /// Hover text per plotted point, looked up in chart1_MouseMove at index round(x * 100),
         /// which matches the 0.01 x-step of the pay-equation constructor.
         /// </summary>
-        private string[] z;
+        private string[] pointTips;
         /// <summary>
         /// Divisor for turning a dollar adjustment back into a percent pay factor in the tooltip;
         /// it stays 1 unless the pay-adjustment branch sets it.
@@ -108,13 +108,14 @@ namespace PRIBELIO
             int size = range1 + 1;
             double[] _x = new double[size];
             double[] _y = new double[size];
-            // The tooltip reads z at round(x * 100), so z covers every x of the four segments up to 100.
-            z = new string[100 * 100 + 1];
+            // The tooltip reads pointTips at round(x * 100), so pointTips covers every x of the
+            // four segments up to 100.
+            pointTips = new string[100 * 100 + 1];
             for (int j = 0; j < size; j++)
             {
                 _x[j] = j;
                 _y[j] = intercept1 + slope1 * j + Math.Pow(j, 2) * slope2 + Math.Pow(j, 3) * slope3;
-                z[j] = "";
+                pointTips[j] = "";
             }
             series.X.CopyDataIn(_x);
             series.Y.CopyDataIn(_y);
@@ -250,7 +251,7 @@ namespace PRIBELIO
 			series.SymbolStyle.OutlineColor = Color.Empty;
 			series.LineStyle.Thickness = 2;
 
-			// Set for both branches so the tooltip reads z and shows expected life in years.
+			// Set for both branches so the tooltip reads pointTips and shows expected life in years.
 			isPayEq = true;
 			isPayAdj = type;
 			if (!isPayAdj)
@@ -259,7 +260,7 @@ namespace PRIBELIO
 				int size = int.Parse(Math.Ceiling(E * 10).ToString()) * 10;
 				double[] _x = new double[size];
 				double[] _y = new double[size];
-				z = new string[size];
+				pointTips = new string[size];
 				for (int i = 0; i < size; i++)
 				{
 					_x[i] = ((double)i / 10) / 10;
@@ -268,7 +269,7 @@ namespace PRIBELIO
 					double tempPayADJ = C * (Math.Pow(R, D) - Math.Pow(R, (double)i / 10 / 10)) / (1 - Math.Pow(R, O));
 					// With C = 100 and an adjustment of -5 this is 0.95, plotted as 95.
 					_y[i] = Math.Round((tempPayADJ + C)/C, 4) * 100;
-					z[i] = "Pay Adjustment = "+Math.Round(tempPayADJ, 2).ToString()+" $/"+units;
+					pointTips[i] = "Pay Adjustment = "+Math.Round(tempPayADJ, 2).ToString()+" $/"+units;
 				}
 				series.X.CopyDataIn(_x);
 				series.Y.CopyDataIn(_y);
@@ -286,13 +287,13 @@ namespace PRIBELIO
 				int size = int.Parse(Math.Ceiling(E * 10).ToString()) * 10;
 				double[] _x = new double[size];
 				double[] _y = new double[size];
-				z = new string[size];
+				pointTips = new string[size];
 				for (int i = 0; i < size; i++)
 				{
 					_x[i] = ((double)i / 10) / 10;
 					double tempPayADJ = C * (Math.Pow(R, D) - Math.Pow(R, (double)i / 10 / 10)) / (1 - Math.Pow(R, O));
 					_y[i] = tempPayADJ;
-					z[i] = "Pay Adjustment = "+Math.Round(tempPayADJ, 2).ToString()+" $/"+units;
+					pointTips[i] = "Pay Adjustment = "+Math.Round(tempPayADJ, 2).ToString()+" $/"+units;
 				}
 				series.X.CopyDataIn(_x);
 				series.Y.CopyDataIn(_y);
@@ -785,11 +786,11 @@ namespace PRIBELIO
 						{
 							// Y holds dollars here; (Y + CVar) / CVar restores the percent factor,
 							// e.g. -5 with CVar 100 shows 95%.
-							toolTip1.SetToolTip(this.chart1,"Expected Life = "+xValue + " years"+ "\nPay Factor = "+ Math.Round((double.Parse(yValue) + CVar) / CVar, 4) * 100+ "%\n" + z[(int)Math.Round(double.Parse(xValue) * 10 * 10)]);
+							toolTip1.SetToolTip(this.chart1,"Expected Life = "+xValue + " years"+ "\nPay Factor = "+ Math.Round((double.Parse(yValue) + CVar) / CVar, 4) * 100+ "%\n" + pointTips[(int)Math.Round(double.Parse(xValue) * 10 * 10)]);
 						}
 						else
 						{
-							toolTip1.SetToolTip(this.chart1,"Expected Life = "+xValue + " years"+ "\nPay Factor = "+ yValue+"%\n" + z[(int)Math.Round(double.Parse(xValue) * 10 * 10)]);
+							toolTip1.SetToolTip(this.chart1,"Expected Life = "+xValue + " years"+ "\nPay Factor = "+ yValue+"%\n" + pointTips[(int)Math.Round(double.Parse(xValue) * 10 * 10)]);
 						}
 					}
 					else if(isSimple)
