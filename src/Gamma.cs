@@ -75,20 +75,20 @@ namespace PRIBELIO {
                 double a0 = 0.0;
                 double p = a1;
                 double an = a;
-                double @is = 1.0 / b1;
+                double invB1 = 1.0 / b1;
                 double n = 1.0;
-                double pn = p * @is;
+                double pn = p * invB1;
                 double sum = a0;
                 while (Math.Abs(pn - sum) >= (100.0 * StatsSupport.EPS(Math.Abs(pn)))) {
                     sum = pn;
                     double dif = n - an;
-                    a1 = (b1 + a1 * dif) * @is;
-                    a0 = (p + a0 * dif) * @is;
-                    double c = n * @is;
+                    a1 = (b1 + a1 * dif) * invB1;
+                    a0 = (p + a0 * dif) * invB1;
+                    double c = n * invB1;
                     b1 = t * a1 + c * b1;
                     p = t * a0 + c * p;
-                    @is = 1.0 / b1;
-                    pn = p * @is;
+                    invB1 = 1.0 / b1;
+                    pn = p * invB1;
                     n++;
                 }
                 temp = Math.Exp(-t + an * Math.Log(t) - Ln(an)) * pn;
