@@ -132,21 +132,21 @@ namespace PRIBELIO
             DataTable table = this.getTable();
             if (charIDs != null)
             {
-                string text = "SELECT * FROM Characteristic";
+                string sql = "SELECT * FROM Characteristic";
                 for (int i = 0; i < charIDs.Length; i++)
                 {
                     if (i == 0)
                     {
-                        text = text + " WHERE CharacteristicID=?";
+                        sql = sql + " WHERE CharacteristicID=?";
                     }
                     else
                     {
-                        text = text + " OR CharacteristicID=?";
+                        sql = sql + " OR CharacteristicID=?";
                     }
                 }
                 // OLE DB parameters are positional, so the ids bind in the order they appear in
                 // the array.
-                this.setSelect(text + this.orderBy, charIDs);
+                this.setSelect(sql + this.orderBy, charIDs);
                 this.adapter.Fill(table);
             }
             return table;
@@ -238,11 +238,11 @@ namespace PRIBELIO
             // The first row of a descending sort is the current highest order; an empty table
             // gives 1, so a new characteristic lands at the end of the user order.
             this.setSelect("SELECT [User Order] FROM Characteristic ORDER BY [User Order] DESC");
-            object obj2 = this.adapter.SelectCommand.ExecuteScalar();
-            if (obj2 != null)
+            object highestOrder = this.adapter.SelectCommand.ExecuteScalar();
+            if (highestOrder != null)
             {
                 // A NULL User Order in the top row parses an empty string and throws.
-                return (int.Parse(obj2.ToString()) + 1);
+                return (int.Parse(highestOrder.ToString()) + 1);
             }
             return 1;
         }
@@ -257,16 +257,16 @@ namespace PRIBELIO
             DataTable table = this.getTable();
             if (itemID != null)
             {
-                DataTable table2 = new ItemCharClass().Select(itemID);
-                string text = "SELECT * FROM Characteristic WHERE StateID=?";
+                DataTable itemChars = new ItemCharClass().Select(itemID);
+                string sql = "SELECT * FROM Characteristic WHERE StateID=?";
                 List<object> ids = new List<object> { stateID };
-                for (int i = 0; i < table2.Rows.Count; i++)
+                for (int i = 0; i < itemChars.Rows.Count; i++)
                 {
-                    object obj2 = table2.Rows[i]["CharacteristicID"];
-                    text = text + " AND (CharacteristicID <> ?)";
-                    ids.Add(obj2);
+                    object charID = itemChars.Rows[i]["CharacteristicID"];
+                    sql = sql + " AND (CharacteristicID <> ?)";
+                    ids.Add(charID);
                 }
-                this.setSelect(text + this.orderBy, ids.ToArray());
+                this.setSelect(sql + this.orderBy, ids.ToArray());
                 this.adapter.Fill(table);
             }
             else
@@ -286,26 +286,26 @@ namespace PRIBELIO
             DataTable table = this.getTable();
             if (itemID != null)
             {
-                DataTable table2 = new ItemCharClass().Select(itemID, true);
-                string text = "SELECT * FROM Characteristic WHERE ";
+                DataTable itemChars = new ItemCharClass().Select(itemID, true);
+                string sql = "SELECT * FROM Characteristic WHERE ";
                 List<object> ids = new List<object>();
-                for (int i = 0; i < table2.Rows.Count; i++)
+                for (int i = 0; i < itemChars.Rows.Count; i++)
                 {
-                    object obj2 = table2.Rows[i]["CharacteristicID"];
+                    object charID = itemChars.Rows[i]["CharacteristicID"];
                     if (i == 0)
                     {
-                        text = text + " ((CharacteristicID = ?)";
+                        sql = sql + " ((CharacteristicID = ?)";
                     }
                     else
                     {
-                        text = text + " OR (CharacteristicID = ?)";
+                        sql = sql + " OR (CharacteristicID = ?)";
                     }
-                    ids.Add(obj2);
+                    ids.Add(charID);
                 }
                 // With no rows the text ends "WHERE )" and would be invalid SQL, which is why Fill
                 // runs only when a row exists.
-                this.setSelect(text + ")" + this.orderBy, ids.ToArray());
-                if (table2.Rows.Count > 0)
+                this.setSelect(sql + ")" + this.orderBy, ids.ToArray());
+                if (itemChars.Rows.Count > 0)
                 {
                     this.adapter.Fill(table);
                 }
@@ -322,24 +322,24 @@ namespace PRIBELIO
             DataTable table = this.getTable();
             if (itemID != null)
             {
-                DataTable table2 = new ItemCharClass().Select(itemID);
-                string text = "SELECT * FROM Characteristic WHERE ";
+                DataTable itemChars = new ItemCharClass().Select(itemID);
+                string sql = "SELECT * FROM Characteristic WHERE ";
                 List<object> ids = new List<object>();
-                for (int i = 0; i < table2.Rows.Count; i++)
+                for (int i = 0; i < itemChars.Rows.Count; i++)
                 {
-                    object obj2 = table2.Rows[i]["CharacteristicID"];
+                    object charID = itemChars.Rows[i]["CharacteristicID"];
                     if (i == 0)
                     {
-                        text = text + " ((CharacteristicID = ?)";
+                        sql = sql + " ((CharacteristicID = ?)";
                     }
                     else
                     {
-                        text = text + " OR (CharacteristicID = ?)";
+                        sql = sql + " OR (CharacteristicID = ?)";
                     }
-                    ids.Add(obj2);
+                    ids.Add(charID);
                 }
-                this.setSelect(text + ")" + this.orderBy, ids.ToArray());
-                if (table2.Rows.Count > 0)
+                this.setSelect(sql + ")" + this.orderBy, ids.ToArray());
+                if (itemChars.Rows.Count > 0)
                 {
                     this.adapter.Fill(table);
                 }
@@ -364,10 +364,10 @@ namespace PRIBELIO
             OleDbCommand lookup = new OleDbCommand("SELECT CharacteristicID FROM Characteristic WHERE Name=@Name AND StateID=@StateID", Form1.connection);
             lookup.Parameters.Add("@Name", OleDbType.VarWChar).Value = this.getVal(name);
             lookup.Parameters.Add("@StateID", OleDbType.BigInt).Value = this.getVal(stateID);
-            object obj2 = lookup.ExecuteScalar();
-            if (obj2 != null)
+            object existingID = lookup.ExecuteScalar();
+            if (existingID != null)
             {
-                return this.Update(obj2, name, stateID, equationType, tabularID, multipleEquationID, specType);
+                return this.Update(existingID, name, stateID, equationType, tabularID, multipleEquationID, specType);
             }
             StringBuilder builder = new StringBuilder("INSERT INTO Characteristic (");
             builder.Append("[Equation Type], MultipleEquationID, Name, [Spec Type], StateID, TabularID, [User Order]) VALUES (@EquationType, @MultipleEquationID, @Name, @SpecType, @StateID, @TabularID, @UserOrder)");
