@@ -73,7 +73,7 @@ namespace PRIBELIO
         private string[] lotNo;
         private string[] sampleNo;
         private string[] splitSampleNo;
-        private object lotID;
+        private object itemID;
         private int lastFilterIndex = 1;
 
 		public DescriptiveStats_Correlation()
@@ -86,7 +86,7 @@ namespace PRIBELIO
         /// compares a sample with its split result and needs only char1. contractsAdded must have a
         /// ContractID column and projectsAdded a ProjectID column.
         /// </summary>
-        public DescriptiveStats_Correlation(object char1, object char2, string _name1, string _name2, object _lotID, int _outputOption, DescriptiveStats _parent, DataTable _contractsAdded, DataTable _projectsAdded)
+        public DescriptiveStats_Correlation(object char1, object char2, string _name1, string _name2, object _itemID, int _outputOption, DescriptiveStats _parent, DataTable _contractsAdded, DataTable _projectsAdded)
         {
             InitializeComponent();
             //CHANGES MADE FOR CUSTOM FILE EXPORT
@@ -108,7 +108,7 @@ namespace PRIBELIO
                 this.chart1.ChartArea.AxisX.Text = "Correlation for: " + name1;
             }
 
-            lotID = _lotID;
+            itemID = _itemID;
             //Grab all the values and add to an array
             DataTable source = this.matchDataPoints(char1, char2, outputOption);
 
@@ -569,9 +569,9 @@ namespace PRIBELIO
                         if (outputOption >= 0 && outputOption <= 3)
                         {
                             adapter.SelectCommand.Parameters.AddWithValue("@ProjectA", projectID);
-                            adapter.SelectCommand.Parameters.AddWithValue("@ItemA", lotID);
+                            adapter.SelectCommand.Parameters.AddWithValue("@ItemA", itemID);
                             adapter.SelectCommand.Parameters.AddWithValue("@ProjectB", projectID);
-                            adapter.SelectCommand.Parameters.AddWithValue("@ItemB", lotID);
+                            adapter.SelectCommand.Parameters.AddWithValue("@ItemB", itemID);
                             adapter.SelectCommand.Parameters.AddWithValue("@CharA1", char1);
                             adapter.SelectCommand.Parameters.AddWithValue("@CharA2", char1);
                             adapter.SelectCommand.Parameters.AddWithValue("@CharB1", char2);
@@ -580,7 +580,7 @@ namespace PRIBELIO
                         else if (outputOption == 4)
                         {
                             adapter.SelectCommand.Parameters.AddWithValue("@Project", projectID);
-                            adapter.SelectCommand.Parameters.AddWithValue("@Item", lotID);
+                            adapter.SelectCommand.Parameters.AddWithValue("@Item", itemID);
                             adapter.SelectCommand.Parameters.AddWithValue("@Char", char1);
                         }
 
