@@ -291,7 +291,7 @@ namespace PRIBELIO
 			this.label11.Visible = false;
 			this.label11.MouseLeave += new System.EventHandler(this.chart3_MouseLeave);
 			this.label11.Click += new System.EventHandler(this.chart3_Click);
-			this.label11.MouseEnter += new System.EventHandler(this.c1Chart2_MouseEnter);
+			this.label11.MouseEnter += new System.EventHandler(this.chart3_MouseEnter);
 			// 
 			// chart3
 			// 
@@ -304,7 +304,7 @@ namespace PRIBELIO
 			this.chart3.TabIndex = 96;
 			this.chart3.Visible = false;
 			this.chart3.Click += new System.EventHandler(this.chart3_Click);
-			this.chart3.MouseEnter += new System.EventHandler(this.c1Chart2_MouseEnter);
+			this.chart3.MouseEnter += new System.EventHandler(this.chart3_MouseEnter);
 			this.chart3.MouseLeave += new System.EventHandler(this.chart3_MouseLeave);
 			// 
 			// label12
@@ -318,7 +318,7 @@ namespace PRIBELIO
 			this.label12.Visible = false;
 			this.label12.MouseLeave += new System.EventHandler(this.chart4_MouseLeave);
 			this.label12.Click += new System.EventHandler(this.chart4_Click);
-			this.label12.MouseEnter += new System.EventHandler(this.c1Chart3_MouseEnter);
+			this.label12.MouseEnter += new System.EventHandler(this.chart4_MouseEnter);
 			// 
 			// chart4
 			// 
@@ -331,7 +331,7 @@ namespace PRIBELIO
 			this.chart4.TabIndex = 98;
 			this.chart4.Visible = false;
 			this.chart4.Click += new System.EventHandler(this.chart4_Click);
-			this.chart4.MouseEnter += new System.EventHandler(this.c1Chart3_MouseEnter);
+			this.chart4.MouseEnter += new System.EventHandler(this.chart4_MouseEnter);
 			this.chart4.MouseLeave += new System.EventHandler(this.chart4_MouseLeave);
 			// 
 			// label13
@@ -345,7 +345,7 @@ namespace PRIBELIO
 			this.label13.Visible = false;
 			this.label13.MouseLeave += new System.EventHandler(this.chart5_MouseLeave);
 			this.label13.Click += new System.EventHandler(this.chart5_Click);
-			this.label13.MouseEnter += new System.EventHandler(this.c1Chart4_MouseEnter);
+			this.label13.MouseEnter += new System.EventHandler(this.chart5_MouseEnter);
 			// 
 			// chart5
 			// 
@@ -358,7 +358,7 @@ namespace PRIBELIO
 			this.chart5.TabIndex = 100;
 			this.chart5.Visible = false;
 			this.chart5.Click += new System.EventHandler(this.chart5_Click);
-			this.chart5.MouseEnter += new System.EventHandler(this.c1Chart4_MouseEnter);
+			this.chart5.MouseEnter += new System.EventHandler(this.chart5_MouseEnter);
 			this.chart5.MouseLeave += new System.EventHandler(this.chart5_MouseLeave);
 			// 
 			// label14
@@ -399,7 +399,7 @@ namespace PRIBELIO
 			this.label15.Visible = false;
 			this.label15.MouseLeave += new System.EventHandler(this.chart7_MouseLeave);
 			this.label15.Click += new System.EventHandler(this.chart7_Click);
-			this.label15.MouseEnter += new System.EventHandler(this.c1Chart6_MouseEnter);
+			this.label15.MouseEnter += new System.EventHandler(this.chart7_MouseEnter);
 			// 
 			// chart7
 			// 
@@ -412,7 +412,7 @@ namespace PRIBELIO
 			this.chart7.TabIndex = 104;
 			this.chart7.Visible = false;
 			this.chart7.Click += new System.EventHandler(this.chart7_Click);
-			this.chart7.MouseEnter += new System.EventHandler(this.c1Chart6_MouseEnter);
+			this.chart7.MouseEnter += new System.EventHandler(this.chart7_MouseEnter);
 			this.chart7.MouseLeave += new System.EventHandler(this.chart7_MouseLeave);
 			// 
 			// label16
@@ -453,7 +453,7 @@ namespace PRIBELIO
 			this.label17.Visible = false;
 			this.label17.MouseLeave += new System.EventHandler(this.chart9_MouseLeave);
 			this.label17.Click += new System.EventHandler(this.chart9_Click);
-			this.label17.MouseEnter += new System.EventHandler(this.c1Chart8_MouseEnter);
+			this.label17.MouseEnter += new System.EventHandler(this.chart9_MouseEnter);
 			// 
 			// chart9
 			// 
@@ -466,7 +466,7 @@ namespace PRIBELIO
 			this.chart9.TabIndex = 108;
 			this.chart9.Visible = false;
 			this.chart9.Click += new System.EventHandler(this.chart9_Click);
-			this.chart9.MouseEnter += new System.EventHandler(this.c1Chart8_MouseEnter);
+			this.chart9.MouseEnter += new System.EventHandler(this.chart9_MouseEnter);
 			this.chart9.MouseLeave += new System.EventHandler(this.chart9_MouseLeave);
 			// 
 			// label18
@@ -969,19 +969,19 @@ namespace PRIBELIO
 			label10.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
 			chart2.BackColor = Color.FromKnownColor(System.Drawing.KnownColor.InactiveBorder);
 		}
-		private void c1Chart2_MouseEnter(object sender, System.EventArgs e) 
+		private void chart3_MouseEnter(object sender, System.EventArgs e) 
 		{
 			label11.ForeColor = System.Drawing.Color.Blue; 
 			label11.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
 			chart3.BackColor = Color.FromKnownColor(System.Drawing.KnownColor.InactiveBorder);
 		}
-		private void c1Chart3_MouseEnter(object sender, System.EventArgs e)  
+		private void chart4_MouseEnter(object sender, System.EventArgs e)  
 		{
 			label12.ForeColor = System.Drawing.Color.Blue; 
 			label12.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
 			chart4.BackColor = Color.FromKnownColor(System.Drawing.KnownColor.InactiveBorder);
 		}
-		private void c1Chart4_MouseEnter(object sender, System.EventArgs e)  
+		private void chart5_MouseEnter(object sender, System.EventArgs e)  
 		{
 			label13.ForeColor = System.Drawing.Color.Blue; 
 			label13.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
@@ -993,7 +993,7 @@ namespace PRIBELIO
 			label14.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
 			chart6.BackColor = Color.FromKnownColor(System.Drawing.KnownColor.InactiveBorder);
 		}
-		private void c1Chart6_MouseEnter(object sender, System.EventArgs e) 
+		private void chart7_MouseEnter(object sender, System.EventArgs e) 
 		{
 			label15.ForeColor = System.Drawing.Color.Blue; 
 			label15.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
@@ -1005,7 +1005,7 @@ namespace PRIBELIO
 			label16.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
 			chart8.BackColor = Color.FromKnownColor(System.Drawing.KnownColor.InactiveBorder);
 		}
-		private void c1Chart8_MouseEnter(object sender, System.EventArgs e)
+		private void chart9_MouseEnter(object sender, System.EventArgs e)
 		{
 			label17.ForeColor = System.Drawing.Color.Blue; 
 			label17.Font = new Font("Microsoft Sans Serif", 8F, FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
