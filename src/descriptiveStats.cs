@@ -1348,34 +1348,34 @@ namespace PRIBELIO
 									// this is the lot's first row, and the lot figures are written
 									// there. For example, 10 rows before the lot plus 4 new ones
 									// gives 14 - 4 = 10.
-									int temp_index = dataTable1.Rows.Count - lot_count;
+									int detail_row = dataTable1.Rows.Count - lot_count;
 									// lot_rows counts the summary rows this lot added, which is 1
 									// when it has any, so this is the lot's single summary row.
-									int temp_index_2 = dataTable2.Rows.Count - lot_rows;
+									int summary_row = dataTable2.Rows.Count - lot_rows;
 									double lot_mean = lot_sum / lot_count;
-									dataTable1.Rows[temp_index]["Lot Mean"] = Math.Round((double.Parse(lot_mean.ToString())),5);
-									dataTable2.Rows[temp_index_2]["Lot Mean"] = Math.Round((double.Parse(lot_mean.ToString())),5);
-									dataTable1.Rows[temp_index]["Sample Size"] = lot_num_samples;
-									dataTable2.Rows[temp_index_2]["Sample Size"] = lot_num_samples;
+									dataTable1.Rows[detail_row]["Lot Mean"] = Math.Round((double.Parse(lot_mean.ToString())),5);
+									dataTable2.Rows[summary_row]["Lot Mean"] = Math.Round((double.Parse(lot_mean.ToString())),5);
+									dataTable1.Rows[detail_row]["Sample Size"] = lot_num_samples;
+									dataTable2.Rows[summary_row]["Sample Size"] = lot_num_samples;
 								
-									int temp_1 = 0; 
-									int temp_index_3 = 0;
+									int detail_row_1 = 0; 
+									int summary_row_1 = 0;
 									double lot_mean_1 = 0;
 								
 									// Only category 4 fills the _1 tables. Elsewhere they stay
 									// empty and are never shown.
 									if(comboBox1.SelectedIndex == 4)
 									{
-										temp_1 = dataTable1_1.Rows.Count - lot_count_1;
-										temp_index_3 = dataTable2_1.Rows.Count - lot_rows_1;
+										detail_row_1 = dataTable1_1.Rows.Count - lot_count_1;
+										summary_row_1 = dataTable2_1.Rows.Count - lot_rows_1;
 										lot_mean_1 = lot_sum_1 / lot_count_1;
-										dataTable1_1.Rows[temp_1]["Lot Mean"] = Math.Round((double.Parse(lot_mean_1.ToString())),5);
+										dataTable1_1.Rows[detail_row_1]["Lot Mean"] = Math.Round((double.Parse(lot_mean_1.ToString())),5);
 										// Both sides get lot_num_samples, which matches
 										// lot_count_1 because every counted split row feeds both
 										// sets.
-										dataTable1_1.Rows[temp_1]["Sample Size"] = lot_num_samples;
-										dataTable2_1.Rows[temp_index_3]["Lot Mean"] = Math.Round((double.Parse(lot_mean_1.ToString())),5);
-										dataTable2_1.Rows[temp_index_3]["Sample Size"] = lot_num_samples;
+										dataTable1_1.Rows[detail_row_1]["Sample Size"] = lot_num_samples;
+										dataTable2_1.Rows[summary_row_1]["Lot Mean"] = Math.Round((double.Parse(lot_mean_1.ToString())),5);
+										dataTable2_1.Rows[summary_row_1]["Sample Size"] = lot_num_samples;
 									}
 									
 									// set the lot stdev
@@ -1388,15 +1388,15 @@ namespace PRIBELIO
 										// than throwing.
 										double sd = Math.Sqrt((lot_ss - (lot_sum * lot_mean)) / (lot_count-1));
 
-										dataTable1.Rows[temp_index]["Lot Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
-										dataTable2.Rows[temp_index_2]["Lot Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
+										dataTable1.Rows[detail_row]["Lot Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
+										dataTable2.Rows[summary_row]["Lot Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
 
 										if(comboBox1.SelectedIndex == 4)
 										{
 											double sd_1 = Math.Sqrt((lot_ss_1 - (lot_sum_1 * lot_mean_1)) / (lot_count_1-1));
 
-											dataTable1_1.Rows[temp_1]["Lot Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
-											dataTable2_1.Rows[temp_index_3]["Lot Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
+											dataTable1_1.Rows[detail_row_1]["Lot Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
+											dataTable2_1.Rows[summary_row_1]["Lot Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
 										}
 									}
 									catch(Exception)
@@ -1404,13 +1404,13 @@ namespace PRIBELIO
 										// Any exception while computing or storing the deviation
 										// leaves the text "error" in the column instead of a
 										// number.
-										dataTable1.Rows[temp_index]["Lot Stdev"] = "error";
-										dataTable2.Rows[temp_index_2]["Lot Stdev"] = "error";
+										dataTable1.Rows[detail_row]["Lot Stdev"] = "error";
+										dataTable2.Rows[summary_row]["Lot Stdev"] = "error";
 									
 										if(comboBox1.SelectedIndex == 4)
 										{
-											dataTable1_1.Rows[temp_1]["Lot Stdev"] = "error";
-											dataTable2_1.Rows[temp_index_3]["Lot Stdev"] = "error";
+											dataTable1_1.Rows[detail_row_1]["Lot Stdev"] = "error";
+											dataTable2_1.Rows[summary_row_1]["Lot Stdev"] = "error";
 										}
 									}
 								}
@@ -1422,23 +1422,23 @@ namespace PRIBELIO
 						{
 							// Every detail row of this project was added in one run of the project
 							// loop, so the project's first row is project_count rows from the end.
-							int temp_index = dataTable1.Rows.Count - project_count;
-							int temp_index_2 = dataTable2.Rows.Count - project_rows;
+							int detail_row = dataTable1.Rows.Count - project_count;
+							int summary_row = dataTable2.Rows.Count - project_rows;
 							double project_mean = project_sum / project_count;
-							dataTable1.Rows[temp_index]["Project Mean"] = Math.Round((double.Parse(project_mean.ToString())),5);
-							dataTable2.Rows[temp_index_2]["Project Mean"] = Math.Round((double.Parse(project_mean.ToString())),5);
+							dataTable1.Rows[detail_row]["Project Mean"] = Math.Round((double.Parse(project_mean.ToString())),5);
+							dataTable2.Rows[summary_row]["Project Mean"] = Math.Round((double.Parse(project_mean.ToString())),5);
 							
-							int temp_1 = 0; 
-							int temp_index_3 = 0;
+							int detail_row_1 = 0; 
+							int summary_row_1 = 0;
 							double project_mean_1 = 0;
 							
 							if(comboBox1.SelectedIndex == 4)
 							{
-								temp_1 = dataTable1_1.Rows.Count - project_count_1;
-								temp_index_3= dataTable2_1.Rows.Count - project_rows_1;
+								detail_row_1 = dataTable1_1.Rows.Count - project_count_1;
+								summary_row_1= dataTable2_1.Rows.Count - project_rows_1;
 								project_mean_1 = project_sum_1 / project_count_1;
-								dataTable1_1.Rows[temp_1]["Project Mean"] = Math.Round((double.Parse(project_mean_1.ToString())),5);
-								dataTable2_1.Rows[temp_index_3]["Project Mean"] = Math.Round((double.Parse(project_mean_1.ToString())),5);
+								dataTable1_1.Rows[detail_row_1]["Project Mean"] = Math.Round((double.Parse(project_mean_1.ToString())),5);
+								dataTable2_1.Rows[summary_row_1]["Project Mean"] = Math.Round((double.Parse(project_mean_1.ToString())),5);
 							}
 
 							// set the project stdev
@@ -1446,26 +1446,26 @@ namespace PRIBELIO
 							{
 								double sd = Math.Sqrt((project_ss - (project_sum * project_mean)) / (project_count-1));
 
-								dataTable1.Rows[temp_index]["Project Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
-								dataTable2.Rows[temp_index_2]["Project Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
+								dataTable1.Rows[detail_row]["Project Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
+								dataTable2.Rows[summary_row]["Project Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
 
 								if(comboBox1.SelectedIndex == 4)
 								{
 									double sd_1 = Math.Sqrt((project_ss_1 - (project_sum_1 * project_mean_1)) / (project_count_1-1));
 
-									dataTable1_1.Rows[temp_1]["Project Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
-									dataTable2_1.Rows[temp_index_3]["Project Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
+									dataTable1_1.Rows[detail_row_1]["Project Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
+									dataTable2_1.Rows[summary_row_1]["Project Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
 								}
 							}
 							catch(Exception)
 							{
-								dataTable1.Rows[temp_index]["Project Stdev"] = "error";
-								dataTable2.Rows[temp_index_2]["Project Stdev"] = "error";
+								dataTable1.Rows[detail_row]["Project Stdev"] = "error";
+								dataTable2.Rows[summary_row]["Project Stdev"] = "error";
 							
 								if(comboBox1.SelectedIndex == 4)
 								{
-									dataTable1_1.Rows[temp_1]["Project Stdev"] = "error";
-									dataTable2_1.Rows[temp_index_3]["Project Stdev"] = "error";
+									dataTable1_1.Rows[detail_row_1]["Project Stdev"] = "error";
+									dataTable2_1.Rows[summary_row_1]["Project Stdev"] = "error";
 								}
 							}
 						}
@@ -1476,23 +1476,23 @@ namespace PRIBELIO
 					{
 						// A contract's rows are contiguous across its projects, so its first row
 						// is contract_count rows from the end of the table.
-						int temp_index = dataTable1.Rows.Count - contract_count;
-						int temp_index_2 = dataTable2.Rows.Count - contract_rows;
+						int detail_row = dataTable1.Rows.Count - contract_count;
+						int summary_row = dataTable2.Rows.Count - contract_rows;
 						double contract_mean = contract_sum / contract_count;
-						dataTable1.Rows[temp_index]["Contract Mean"] = Math.Round((double.Parse(contract_mean.ToString())),5);
-						dataTable2.Rows[temp_index_2]["Contract Mean"] = Math.Round((double.Parse(contract_mean.ToString())),5);
+						dataTable1.Rows[detail_row]["Contract Mean"] = Math.Round((double.Parse(contract_mean.ToString())),5);
+						dataTable2.Rows[summary_row]["Contract Mean"] = Math.Round((double.Parse(contract_mean.ToString())),5);
 
-						int temp_1 = 0; 
-						int temp_index_3 = 0;
+						int detail_row_1 = 0; 
+						int summary_row_1 = 0;
 						double contract_mean_1 = 0;
 							
 						if(comboBox1.SelectedIndex == 4)
 						{
-							temp_1 = dataTable1_1.Rows.Count - contract_count_1;
-							temp_index_3= dataTable2_1.Rows.Count - contract_rows_1;
+							detail_row_1 = dataTable1_1.Rows.Count - contract_count_1;
+							summary_row_1= dataTable2_1.Rows.Count - contract_rows_1;
 							contract_mean_1 = contract_sum_1 / contract_count_1;
-							dataTable1_1.Rows[temp_1]["Contract Mean"] = Math.Round((double.Parse(contract_mean_1.ToString())),5);
-							dataTable2_1.Rows[temp_index_3]["Contract Mean"] = Math.Round((double.Parse(contract_mean_1.ToString())),5);
+							dataTable1_1.Rows[detail_row_1]["Contract Mean"] = Math.Round((double.Parse(contract_mean_1.ToString())),5);
+							dataTable2_1.Rows[summary_row_1]["Contract Mean"] = Math.Round((double.Parse(contract_mean_1.ToString())),5);
 						}
 
 						// set the contract stdev
@@ -1500,26 +1500,26 @@ namespace PRIBELIO
 						{
 							double sd = Math.Sqrt((contract_ss - (contract_sum * contract_mean)) / (contract_count-1));
 
-							dataTable1.Rows[temp_index]["Contract Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
-							dataTable2.Rows[temp_index_2]["Contract Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
+							dataTable1.Rows[detail_row]["Contract Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
+							dataTable2.Rows[summary_row]["Contract Stdev"] = Math.Round((double.Parse(sd.ToString())),5);
 
 							if(comboBox1.SelectedIndex == 4)
 							{
 								double sd_1 = Math.Sqrt((contract_ss_1 - (contract_sum_1 * contract_mean_1)) / (contract_count_1-1));
 
-								dataTable1_1.Rows[temp_1]["Contract Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
-								dataTable2_1.Rows[temp_index_3]["Contract Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
+								dataTable1_1.Rows[detail_row_1]["Contract Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
+								dataTable2_1.Rows[summary_row_1]["Contract Stdev"] = Math.Round((double.Parse(sd_1.ToString())),5);
 							}
 						}
 						catch(Exception)
 						{
-							dataTable1.Rows[temp_index]["Contract Stdev"] = "error";
-							dataTable2.Rows[temp_index_2]["Contract Stdev"] = "error";
+							dataTable1.Rows[detail_row]["Contract Stdev"] = "error";
+							dataTable2.Rows[summary_row]["Contract Stdev"] = "error";
 							
 							if(comboBox1.SelectedIndex == 4)
 							{
-								dataTable1_1.Rows[temp_1]["Contract Stdev"] = "error";
-								dataTable2_1.Rows[temp_index_3]["Contract Stdev"] = "error";
+								dataTable1_1.Rows[detail_row_1]["Contract Stdev"] = "error";
+								dataTable2_1.Rows[summary_row_1]["Contract Stdev"] = "error";
 							}
 						}
 					}
