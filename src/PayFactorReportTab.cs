@@ -1278,29 +1278,29 @@ namespace PRIBELIO
             if (multiTable.Rows.Count > 0)
             {
                 int number = int.Parse(multiTable.Rows[0]["Number of Equations"].ToString());
-                int van = 1;
+                int equationNo = 1;
                 if (number == 1)
                 {
-                    van = 1;
+                    equationNo = 1;
                 }
                 else if (number == 2)
                 {
                     int range1 = int.Parse(multiTable.Rows[0]["ZRange1"].ToString());
                     if (PWL_Total < range1)
-                        van = 1;
+                        equationNo = 1;
                     else
-                        van = 2;
+                        equationNo = 2;
                 }
                 else if (number == 3)
                 {
                     int range1 = int.Parse(multiTable.Rows[0]["ZRange1"].ToString());
                     int range2 = int.Parse(multiTable.Rows[0]["ZRange2"].ToString());
                     if (PWL_Total < range1)
-                        van = 1;
+                        equationNo = 1;
                     else if (PWL_Total >= range1 && PWL_Total < range2)
-                        van = 2;
+                        equationNo = 2;
                     else
-                        van = 3;
+                        equationNo = 3;
                 }
                 else if (number == 4)
                 {
@@ -1308,33 +1308,33 @@ namespace PRIBELIO
                     int range2 = int.Parse(multiTable.Rows[0]["ZRange2"].ToString());
                     int range3 = int.Parse(multiTable.Rows[0]["ZRange3"].ToString());
                     if (PWL_Total < range1)
-                        van = 1;
+                        equationNo = 1;
                     else if (PWL_Total >= range1 && PWL_Total < range2)
-                        van = 2;
+                        equationNo = 2;
                     else if (PWL_Total >= range2 && PWL_Total < range3)
-                        van = 3;
+                        equationNo = 3;
                     else
-                        van = 4;
+                        equationNo = 4;
                 }
                 // Type 0 uses intercept and first slope (linear), type 1 adds a square term, and
                 // type 2 adds a cube term. Unused coefficients stay 0.
-                int type = int.Parse(multiTable.Rows[0]["Type" + van.ToString()].ToString());
+                int type = int.Parse(multiTable.Rows[0]["Type" + equationNo.ToString()].ToString());
                 double intercept = 0;
                 double slope1 = 0;
                 double slope2 = 0;
                 double slope3 = 0;
                 if (type >= 0)
                 {
-                    intercept = double.Parse(multiTable.Rows[0]["Intercept" + van.ToString()].ToString());
-                    slope1 = double.Parse(multiTable.Rows[0]["FirstSlope" + van.ToString()].ToString());
+                    intercept = double.Parse(multiTable.Rows[0]["Intercept" + equationNo.ToString()].ToString());
+                    slope1 = double.Parse(multiTable.Rows[0]["FirstSlope" + equationNo.ToString()].ToString());
                 }
                 if (type >= 1)
                 {
-                    slope2 = double.Parse(multiTable.Rows[0]["SecondSlope" + van.ToString()].ToString());
+                    slope2 = double.Parse(multiTable.Rows[0]["SecondSlope" + equationNo.ToString()].ToString());
                 }
                 if (type >= 2)
                 {
-                    slope3 = double.Parse(multiTable.Rows[0]["ThirdSlope" + van.ToString()].ToString());
+                    slope3 = double.Parse(multiTable.Rows[0]["ThirdSlope" + equationNo.ToString()].ToString());
                 }
                 PF = intercept + slope1 * PWL_Total + slope2 * Math.Pow(PWL_Total, 2) + slope3 * Math.Pow(PWL_Total, 3);
             }
@@ -1356,29 +1356,29 @@ namespace PRIBELIO
             if (multiTable.Rows.Count > 0)
             {
                 int number = int.Parse(multiTable.Rows[0]["Number of Equations"].ToString());
-                int van = 1;
+                int equationNo = 1;
                 if (number == 1)
                 {
-                    van = 1;
+                    equationNo = 1;
                 }
                 else if (number == 2)
                 {
                     int range1 = int.Parse(multiTable.Rows[0]["ZRange1"].ToString());
                     if (PWL_Total < range1)
-                        van = 1;
+                        equationNo = 1;
                     else
-                        van = 2;
+                        equationNo = 2;
                 }
                 else if (number == 3)
                 {
                     int range1 = int.Parse(multiTable.Rows[0]["ZRange1"].ToString());
                     int range2 = int.Parse(multiTable.Rows[0]["ZRange2"].ToString());
                     if (PWL_Total < range1)
-                        van = 1;
+                        equationNo = 1;
                     else if (PWL_Total >= range1 && PWL_Total < range2)
-                        van = 2;
+                        equationNo = 2;
                     else
-                        van = 3;
+                        equationNo = 3;
                 }
                 else if (number == 4)
                 {
@@ -1386,31 +1386,31 @@ namespace PRIBELIO
                     int range2 = int.Parse(multiTable.Rows[0]["ZRange2"].ToString());
                     int range3 = int.Parse(multiTable.Rows[0]["ZRange3"].ToString());
                     if (PWL_Total < range1)
-                        van = 1;
+                        equationNo = 1;
                     else if (PWL_Total >= range1 && PWL_Total < range2)
-                        van = 2;
+                        equationNo = 2;
                     else if (PWL_Total >= range2 && PWL_Total < range3)
-                        van = 3;
+                        equationNo = 3;
                     else
-                        van = 4;
+                        equationNo = 4;
                 }
-                int type = int.Parse(multiTable.Rows[0]["Type" + van.ToString()].ToString());
+                int type = int.Parse(multiTable.Rows[0]["Type" + equationNo.ToString()].ToString());
                 double intercept = 0;
                 double slope1 = 0;
                 double slope2 = 0;
                 double slope3 = 0;
                 if (type >= 0)
                 {
-                    intercept = double.Parse(multiTable.Rows[0]["Intercept" + van.ToString()].ToString());
-                    slope1 = double.Parse(multiTable.Rows[0]["FirstSlope" + van.ToString()].ToString());
+                    intercept = double.Parse(multiTable.Rows[0]["Intercept" + equationNo.ToString()].ToString());
+                    slope1 = double.Parse(multiTable.Rows[0]["FirstSlope" + equationNo.ToString()].ToString());
                 }
                 if (type >= 1)
                 {
-                    slope2 = double.Parse(multiTable.Rows[0]["SecondSlope" + van.ToString()].ToString());
+                    slope2 = double.Parse(multiTable.Rows[0]["SecondSlope" + equationNo.ToString()].ToString());
                 }
                 if (type >= 2)
                 {
-                    slope3 = double.Parse(multiTable.Rows[0]["ThirdSlope" + van.ToString()].ToString());
+                    slope3 = double.Parse(multiTable.Rows[0]["ThirdSlope" + equationNo.ToString()].ToString());
                 }
                 PF = intercept + slope1 * PWL_Total + slope2 * Math.Pow(PWL_Total, 2) + slope3 * Math.Pow(PWL_Total, 3);
             }
