@@ -1624,8 +1624,7 @@ namespace PRIBELIO
 						// generate correlated scatter charts
 						DescriptiveStats_Correlation cor = new DescriptiveStats_Correlation(charsAdded.Rows[i]["CharacteristicID"], charsAdded.Rows[l]["CharacteristicID"], chars1, chars2, itemID, comboBox1.SelectedIndex, this, contractsAdded, projectsAdded);
 						cor.Location = new Point(0,0);
-						System.Windows.Forms.TabPage tabPage_4 = new TabPage();
-						tabPage_4 = new TabPage(chars1 + " && " + chars2);
+						System.Windows.Forms.TabPage tabPage_4 = new TabPage(chars1 + " && " + chars2);
 						tabPage_4.Controls.Add(cor);
 						correlatedTab.TabPages.Add(tabPage_4);
 					}
@@ -1645,8 +1644,7 @@ namespace PRIBELIO
 					// generate correlated scatter charts
 					DescriptiveStats_Correlation cor = new DescriptiveStats_Correlation(charsAdded.Rows[l]["CharacteristicID"], null, chars, "", itemID, comboBox1.SelectedIndex, this, contractsAdded, projectsAdded);
 					cor.Location = new Point(0,0);
-					System.Windows.Forms.TabPage tabPage_4 = new TabPage();
-					tabPage_4 = new TabPage(chars);
+					System.Windows.Forms.TabPage tabPage_4 = new TabPage(chars);
 					tabPage_4.Controls.Add(cor);
 					correlatedTab.TabPages.Add(tabPage_4);
 				}
@@ -1876,7 +1874,7 @@ namespace PRIBELIO
 			grid.updatVals(mean, stdev, kurt, skew);
 				
 			// if the skew is +-1.96*sqrt(6/n) then set to bold text
-			if(Math.Abs(skew) < 1.96*Math.Sqrt(6/(Double.Parse(total_count.ToString()))))
+			if(Math.Abs(skew) < 1.96*Math.Sqrt(6/total_count))
 			{
 				label16.ForeColor = System.Drawing.Color.Green;
 				label16.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
@@ -1888,7 +1886,7 @@ namespace PRIBELIO
 			}
 				
 			// if the kurt is +-1.96*sqrt(24/n) then set to bold text
-			if(Math.Abs(kurt) < 1.96*Math.Sqrt(24/(Double.Parse(total_count.ToString()))))
+			if(Math.Abs(kurt) < 1.96*Math.Sqrt(24/total_count))
 			{
 				label12.ForeColor = System.Drawing.Color.Green;
 				label12.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, ((System.Byte)(0)));
