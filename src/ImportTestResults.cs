@@ -426,54 +426,53 @@ namespace PRIBELIO
 		private string readLine(string line, int index)
 		{
 			string returnStr = "";
-			string mystr = line;
 			// The split is on plain commas with no quote handling, so a comma inside a value
 			// shifts every later column and usually fails the column count below.
-			string[] line1 = mystr.Split(new char[]{','});
+			string[] fields = line.Split(new char[]{','});
 			char[] rchars = new char[]{'=', '"'}, tchar = new char[]{'"'};
 			
 			//scrub the line first
-			for(int i = 0; i < line1.Length; i++)
+			for(int i = 0; i < fields.Length; i++)
 			{
 				// Cells written as ="text" (a form that keeps leading zeros when edited in a
 				// spreadsheet) are stripped back to the bare text. Only cells that start with ="
 				// are touched.
-				if(line1[i].StartsWith("=\""))
+				if(fields[i].StartsWith("=\""))
 				{
-					line1[i] = line1[i].TrimStart(rchars);
-					line1[i] = line1[i].TrimEnd(tchar);
+					fields[i] = fields[i].TrimStart(rchars);
+					fields[i] = fields[i].TrimEnd(tchar);
 				}
 			}
 
 			// check that the lenght is equal to the type of line that they selected to import
-			int typX = 0;
+			int columnCount = 0;
 			if(comboBox1.SelectedIndex == 0) //All data is selected
 			{
-				typX = 18;
+				columnCount = 18;
 			}
 			else if(comboBox1.SelectedIndex == 1) //Just State is selected
 			{
-				typX = 17;
+				columnCount = 17;
 			}
 			else if(comboBox1.SelectedIndex == 2) //Just Contract is selected
 			{
-				typX = 16;
+				columnCount = 16;
 			}
 			else if(comboBox1.SelectedIndex == 3) //Just Project is selected
 			{
-				typX = 14;
+				columnCount = 14;
 			}
 			else if(comboBox1.SelectedIndex == 4) //Just Item is selected
 			{
-				typX = 13;
+				columnCount = 13;
 			}
 			else if(comboBox1.SelectedIndex == 5) //Just Characteristic is selected
 			{
-				typX = 12;
+				columnCount = 12;
 			}
 			// A row with the wrong count is rejected before any value is read, so the indexing
 			// below never runs past the array.
-			if(line1.Length != typX)
+			if(fields.Length != columnCount)
 			{
 				returnStr += "Row: " + index.ToString() + " didn't have the correct number of columns\n";
 				return returnStr;
@@ -487,111 +486,111 @@ namespace PRIBELIO
 			int contrState = 0;
 			if(comboBox1.SelectedIndex == 0) //All data is selected
 			{
-				stateName = line1[0];
-				contractNumber = line1[1];
-				projectName = line1[2];
-				projectNumber = line1[3];
-				itemNumber = line1[4];
-				characteristicName = line1[5];
-				lotNumber = line1[6];
-				sampleNumber = line1[7];
-				date = line1[8];
-				testResult = line1[9];
-				contrOwner = line1[10];
-				labName = line1[11];
-				testerID = line1[12];
-				splitSampleNumber = line1[13];
-				splitTestResult = line1[14];
-				splitLabName = line1[15];
-				splitTesterID = line1[16];
-				remarks = line1[17];
+				stateName = fields[0];
+				contractNumber = fields[1];
+				projectName = fields[2];
+				projectNumber = fields[3];
+				itemNumber = fields[4];
+				characteristicName = fields[5];
+				lotNumber = fields[6];
+				sampleNumber = fields[7];
+				date = fields[8];
+				testResult = fields[9];
+				contrOwner = fields[10];
+				labName = fields[11];
+				testerID = fields[12];
+				splitSampleNumber = fields[13];
+				splitTestResult = fields[14];
+				splitLabName = fields[15];
+				splitTesterID = fields[16];
+				remarks = fields[17];
 			}
 			else if(comboBox1.SelectedIndex == 1) //Just State is selected
 			{
-				contractNumber = line1[0];
-				projectName = line1[1];
-				projectNumber = line1[2];
-				itemNumber = line1[3];
-				characteristicName = line1[4];
-				lotNumber = line1[5];
-				sampleNumber = line1[6];
-				date = line1[7];
-				testResult = line1[8];
-				contrOwner = line1[9];
-				labName = line1[10];
-				testerID = line1[11];
-				splitSampleNumber = line1[12];
-				splitTestResult = line1[13];
-				splitLabName = line1[14];
-				splitTesterID = line1[15];
-				remarks = line1[16];
+				contractNumber = fields[0];
+				projectName = fields[1];
+				projectNumber = fields[2];
+				itemNumber = fields[3];
+				characteristicName = fields[4];
+				lotNumber = fields[5];
+				sampleNumber = fields[6];
+				date = fields[7];
+				testResult = fields[8];
+				contrOwner = fields[9];
+				labName = fields[10];
+				testerID = fields[11];
+				splitSampleNumber = fields[12];
+				splitTestResult = fields[13];
+				splitLabName = fields[14];
+				splitTesterID = fields[15];
+				remarks = fields[16];
 			}
 			else if(comboBox1.SelectedIndex == 2) //Just Contract is selected
 			{
-				projectName = line1[0];
-				projectNumber = line1[1];
-				itemNumber = line1[2];
-				characteristicName = line1[3];
-				lotNumber = line1[4];
-				sampleNumber = line1[5];
-				date = line1[6];
-				testResult = line1[7];
-				contrOwner = line1[8];
-				labName = line1[9];
-				testerID = line1[10];
-				splitSampleNumber = line1[11];
-				splitTestResult = line1[12];
-				splitLabName = line1[13];
-				splitTesterID = line1[14];
-				remarks = line1[15];
+				projectName = fields[0];
+				projectNumber = fields[1];
+				itemNumber = fields[2];
+				characteristicName = fields[3];
+				lotNumber = fields[4];
+				sampleNumber = fields[5];
+				date = fields[6];
+				testResult = fields[7];
+				contrOwner = fields[8];
+				labName = fields[9];
+				testerID = fields[10];
+				splitSampleNumber = fields[11];
+				splitTestResult = fields[12];
+				splitLabName = fields[13];
+				splitTesterID = fields[14];
+				remarks = fields[15];
 			}
 			else if(comboBox1.SelectedIndex == 3) //Just Project is selected
 			{
-				itemNumber = line1[0];
-				characteristicName = line1[1];
-				lotNumber = line1[2];
-				sampleNumber = line1[3];
-				date = line1[4];
-				testResult = line1[5];
-				contrOwner = line1[6];
-				labName = line1[7];
-				testerID = line1[8];
-				splitSampleNumber = line1[9];
-				splitTestResult = line1[10];
-				splitLabName = line1[11];
-				splitTesterID = line1[12];
-				remarks = line1[13];
+				itemNumber = fields[0];
+				characteristicName = fields[1];
+				lotNumber = fields[2];
+				sampleNumber = fields[3];
+				date = fields[4];
+				testResult = fields[5];
+				contrOwner = fields[6];
+				labName = fields[7];
+				testerID = fields[8];
+				splitSampleNumber = fields[9];
+				splitTestResult = fields[10];
+				splitLabName = fields[11];
+				splitTesterID = fields[12];
+				remarks = fields[13];
 			}
 			else if(comboBox1.SelectedIndex == 4) //Just Item is selected
 			{
-				characteristicName = line1[0];
-				lotNumber = line1[1];
-				sampleNumber = line1[2];
-				date = line1[3];
-				testResult = line1[4];
-				contrOwner = line1[5];
-				labName = line1[6];
-				testerID = line1[7];
-				splitSampleNumber = line1[8];
-				splitTestResult = line1[9];
-				splitLabName = line1[10];
-				splitTesterID = line1[11];
-				remarks = line1[12];
+				characteristicName = fields[0];
+				lotNumber = fields[1];
+				sampleNumber = fields[2];
+				date = fields[3];
+				testResult = fields[4];
+				contrOwner = fields[5];
+				labName = fields[6];
+				testerID = fields[7];
+				splitSampleNumber = fields[8];
+				splitTestResult = fields[9];
+				splitLabName = fields[10];
+				splitTesterID = fields[11];
+				remarks = fields[12];
 			}
 			else if(comboBox1.SelectedIndex == 5) //Just Characteristic is selected
 			{
-				lotNumber = line1[0];
-				sampleNumber = line1[1];
-				date = line1[2];
-				testResult = line1[3];
-				contrOwner = line1[4];
-				labName = line1[5];
-				testerID = line1[6];
-				splitSampleNumber = line1[7];
-				splitTestResult = line1[8];
-				splitLabName = line1[9];
-				splitTesterID = line1[10];
-				remarks = line1[11];
+				lotNumber = fields[0];
+				sampleNumber = fields[1];
+				date = fields[2];
+				testResult = fields[3];
+				contrOwner = fields[4];
+				labName = fields[5];
+				testerID = fields[6];
+				splitSampleNumber = fields[7];
+				splitTestResult = fields[8];
+				splitLabName = fields[9];
+				splitTesterID = fields[10];
+				remarks = fields[11];
 			}
 
 			//validate data to sql server
