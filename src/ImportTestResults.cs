@@ -884,14 +884,14 @@ namespace PRIBELIO
 		{
 			if(tester_ID.Trim().Length > 0)
 			{
-				TesterIDClass testerIDc = new TesterIDClass();
-				object lab = testerIDc.getTesterID(tester_ID);
+				TesterIDClass testers = new TesterIDClass();
+				object testerID = testers.getTesterID(tester_ID);
 				// A tester is found by tester ID alone. Only a new tester is tied to labID.
-				if(lab == null) //if it's not there, then insert it
+				if(testerID == null) //if it's not there, then insert it
 				{
-					lab = testerIDc.Insert(labID, tester_ID);
+					testerID = testers.Insert(labID, tester_ID);
 				}
-				return lab.ToString();
+				return testerID.ToString();
 			}
 			else
 				return "";
