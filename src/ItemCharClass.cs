@@ -220,15 +220,15 @@ namespace PRIBELIO
 				StringBuilder sb = new StringBuilder("INSERT INTO ItemChar (");
 				sb.Append("ItemID ,CharacteristicID, Composite, CompositeWeight, B) VALUES (@ItemID, @CharacteristicID, @Composite, @CompositeWeight, @B )");
 				
-				OleDbCommand updateCommand = new OleDbCommand(sb.ToString(),Form1.connection);
+				OleDbCommand insertCommand = new OleDbCommand(sb.ToString(),Form1.connection);
 				// These parameters are bound in the same order as the VALUES list, because binding
 				// is positional.
-				updateCommand.Parameters.Add("@ItemID",OleDbType.BigInt).Value = getVal(itemID);
-				updateCommand.Parameters.Add("@CharacteristicID",OleDbType.BigInt).Value = getVal(characteristicID);
-				updateCommand.Parameters.Add("@Composite",OleDbType.Boolean).Value = getVal(composite);
-				updateCommand.Parameters.Add("@CompositeWeight",OleDbType.Double).Value = getVal(compositeWeight);
-				updateCommand.Parameters.Add("@B",OleDbType.Double).Value = getVal(B);
-				updateCommand.ExecuteNonQuery();
+				insertCommand.Parameters.Add("@ItemID",OleDbType.BigInt).Value = getVal(itemID);
+				insertCommand.Parameters.Add("@CharacteristicID",OleDbType.BigInt).Value = getVal(characteristicID);
+				insertCommand.Parameters.Add("@Composite",OleDbType.Boolean).Value = getVal(composite);
+				insertCommand.Parameters.Add("@CompositeWeight",OleDbType.Double).Value = getVal(compositeWeight);
+				insertCommand.Parameters.Add("@B",OleDbType.Double).Value = getVal(B);
+				insertCommand.ExecuteNonQuery();
 			}
 
 

@@ -65,11 +65,11 @@ namespace PRIBELIO
         /// </summary>
         public DataTable getTable()
         {
-            DataTable dtfee = new DataTable("Multiple Pay Equation");
-            dtfee.Columns.Add("MultipleID", typeof(Int32));
-            dtfee.Columns.Add("Name", typeof(String));
-            dtfee.Columns.Add("StateID", typeof(Int32));
-            return dtfee;
+            DataTable dt = new DataTable("Multiple Pay Equation");
+            dt.Columns.Add("MultipleID", typeof(Int32));
+            dt.Columns.Add("Name", typeof(String));
+            dt.Columns.Add("StateID", typeof(Int32));
+            return dt;
         }
         public void DeleteAll()
         {
@@ -112,12 +112,12 @@ namespace PRIBELIO
             adapter.SelectCommand.Parameters.Add("@StateID", OleDbType.Integer).Value = getVal(stateID);
             // ExecuteScalar returns null when no row has this name and state, so only then is a
             // new row inserted.
-            object existingName = adapter.SelectCommand.ExecuteScalar();
-            if (existingName != null)
+            object existingID = adapter.SelectCommand.ExecuteScalar();
+            if (existingID != null)
             {
                 // An existing name for the state is updated in place and its existing MultipleID
                 // is returned.
-                return Update(existingName, name,stateID);  
+                return Update(existingID, name,stateID);  
             }
 
             StringBuilder sb = new StringBuilder("INSERT INTO [Multiple Pay Equation] (");
