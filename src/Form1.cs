@@ -562,7 +562,10 @@ namespace PRIBELIO
 		{
 			object itemID = getItemID();
 			// Without an item the grid shows an empty table: Mono's grid fails in OnLeave once its
-			// source is null.
+			// source is null. A grid with the focus would take the next key to a row of the old
+			// source, so the focus goes to the project's name first.
+			if(dataGridPIC.ContainsFocus)
+				textBoxName.Focus();
 			dataGridPIC.DataSource = (itemID == null ? newPICTable() : getPICTable(itemID)).DefaultView;
 		}
 

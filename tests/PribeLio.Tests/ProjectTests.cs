@@ -91,6 +91,15 @@ namespace PribeLio.Tests
 				limits.CurrentCell = new DataGridCell(0, 2);
 				Application.DoEvents();
 				form.newProject();
+				// The next key goes to the control with the focus, as the message loop hands it on
+				// (SendKeys reaches no window under Xvfb): Tab, then a letter.
+				Control focused = form.ActiveControl;
+				Message key = Message.Create(focused.Handle, 0x0100 /* WM_KEYDOWN */, (IntPtr)Keys.Tab, IntPtr.Zero);
+				focused.PreProcessMessage(ref key);
+				focused = form.ActiveControl;
+				typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(focused, new object[] { Message.Create(focused.Handle, 0x0102 /* WM_CHAR */, (IntPtr)'a', IntPtr.Zero) });
+				Application.DoEvents();
 				Field<TextBox>(form, "textBoxName").Focus();
 				Application.DoEvents();
 				form.saveProject();
